@@ -1,0 +1,211 @@
+using System;
+using System.Windows.Forms;
+using System.Reflection;
+using System.ComponentModel.Design;
+
+namespace TelriNo
+{
+    /// <summary>
+    /// Collection editor for chart data series, shown with its toolbar and help pane and without
+    /// Cancel or Remove.
+    /// </summary>
+    public class DataSeriesEditor : CollectionEditor
+    {
+        public DataSeriesEditor(Type type)
+            : base(type)
+        {
+        }
+
+        /// <summary>
+        /// Lists each item in the editor by its series name rather than its type name.
+        /// </summary>
+        protected override string GetDisplayText(object value)
+        {
+            ChartDataSeries curSeries = new ChartDataSeries();
+            curSeries = ((ChartDataSeries)(value));
+            return base.GetDisplayText(curSeries.SeriesName);
+        }
+
+        /// <summary>
+        /// Returning false means the editor never lets a series be removed, whatever the value.
+        /// </summary>
+        protected override bool CanRemoveInstance(object value)
+        {
+            ChartDataSeries curSeries = new ChartDataSeries();
+            curSeries = ((ChartDataSeries)(value));
+            return false;
+        }
+
+        /// <summary>
+        /// The layout changes below depend on the control order inside the built-in collection
+        /// form.
+        /// </summary>
+        protected override CollectionForm CreateCollectionForm()
+        {
+            CollectionEditor.CollectionForm collForm = base.CreateCollectionForm();
+            Form frmCollection = collForm;
+            frmCollection.StartPosition = FormStartPosition.CenterParent;
+            frmCollection.Text = "Date Series Properties";
+            frmCollection.Width = 600;
+            frmCollection.Height = 450;
+            PropertyGrid propGrid;
+
+            // Get collection container:
+            Type typeCollForm = frmCollection.GetType();
+            // Reflection on a non-public field; a null result just leaves the grid's toolbar and
+            // help as they are.
+            FieldInfo propGridInfo = typeCollForm.GetField("propertyBrowser", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (propGridInfo != null)
+            {
+                propGrid = ((PropertyGrid)(propGridInfo.GetValue(frmCollection)));
+                if ((propGrid != null))
+                {
+                    propGrid.ToolbarVisible = true;
+                    propGrid.HelpVisible = true;
+                }
+            }
+
+            // Cancel is hidden and detached, so closing the dialog can't roll back edits made in
+            // the grid.
+            frmCollection.FormClosed += DataSeriesEditor_FormClosed;
+            // This throws if the form has no Button as its cancel button.
+            Button cancelButton = frmCollection.CancelButton as Button;
+            cancelButton.Visible = false;
+            cancelButton.Enabled = false;
+            frmCollection.CancelButton = null;
+            // Assumes the first control is the main layout panel and the sixth is the property
+            // grid; a different layout would make tlpMain null here.
+            TableLayoutPanel tlpMain = frmCollection.Controls[0] as TableLayoutPanel;
+            propGrid = tlpMain.Controls[5] as PropertyGrid;
+            if (propGrid != null)
+            {
+                propGrid.PropertyValueChanged += DataSeriesEditor_PropertyValueChanged;
+            }
+            // The first two buttons in this inner panel are hidden; the is-checks skip any slot
+            // that isn't a button.
+            if ((tlpMain.Controls[1] is TableLayoutPanel))
+            {
+                TableLayoutPanel tlpToolStrip = (TableLayoutPanel)(tlpMain.Controls[1]);
+                if ((tlpToolStrip.Controls[0] is Button))
+                {
+                    tlpToolStrip.Controls[0].Visible = false;
+                }
+                if ((tlpToolStrip.Controls[1] is Button))
+                {
+                    tlpToolStrip.Controls[1].Visible = false;
+                }
+            }
+            return collForm;
+        }
+
+        private void DataSeriesEditor_AddClick(object sender, EventArgs e)
+        {
+        }
+
+        public delegate void DataSeriesEditorValueChangedEventHandler(object sender, PropertyValueChangedEventArgs e);
+        private static DataSeriesEditorValueChangedEventHandler DataSeriesEditorValueChangedEvent;
+        /// <summary>
+        /// Static event, so it fires for every editor instance; the compare-exchange loops retry
+        /// until add or remove lands without losing a concurrent change.
+        /// </summary>
+        public static event DataSeriesEditorValueChangedEventHandler DataSeriesEditorValueChanged
+        {
+            add
+            {
+                DataSeriesEditorValueChangedEventHandler handler = DataSeriesEditorValueChangedEvent;
+                DataSeriesEditorValueChangedEventHandler prev;
+                do
+                {
+                    prev = handler;
+                    DataSeriesEditorValueChangedEventHandler next = (DataSeriesEditorValueChangedEventHandler)Delegate.Combine(prev, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorValueChangedEvent, next, prev);
+                } while ((handler != prev));
+            }
+            remove
+            {
+                DataSeriesEditorValueChangedEventHandler handler = DataSeriesEditorValueChangedEvent;
+                DataSeriesEditorValueChangedEventHandler prev;
+                do
+                {
+                    prev = handler;
+                    DataSeriesEditorValueChangedEventHandler next = (DataSeriesEditorValueChangedEventHandler)Delegate.Remove(prev, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorValueChangedEvent, next, prev);
+                } while ((handler != prev));
+            }
+        }
+
+        public delegate void DataSeriesEditorClosedEventHandler(object sender, FormClosedEventArgs e);
+        private static DataSeriesEditorClosedEventHandler DataSeriesEditorClosedEvent;
+        public static event DataSeriesEditorClosedEventHandler DataSeriesEditorClosed
+        {
+            add
+            {
+                DataSeriesEditorClosedEventHandler handler = DataSeriesEditorClosedEvent;
+                DataSeriesEditorClosedEventHandler prev;
+                do
+                {
+                    prev = handler;
+                    DataSeriesEditorClosedEventHandler next = (DataSeriesEditorClosedEventHandler)Delegate.Combine(prev, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorClosedEvent, next, prev);
+                } while ((handler != prev));
+            }
+            remove
+            {
+                DataSeriesEditorClosedEventHandler handler = DataSeriesEditorClosedEvent;
+                DataSeriesEditorClosedEventHandler prev;
+                do
+                {
+                    prev = handler;
+                    DataSeriesEditorClosedEventHandler next = (DataSeriesEditorClosedEventHandler)Delegate.Remove(prev, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorClosedEvent, next, prev);
+                } while ((handler != prev));
+            }
+        }
+
+        /// <summary>
+        /// Subscribers are told first, then a chart type change is handled and the grid repainted
+        /// to show the new state.
+        /// </summary>
+        private void DataSeriesEditor_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
+        {
+            if ((DataSeriesEditorValueChangedEvent != null))
+            {
+                DataSeriesEditorValueChangedEvent(this, e);
+            }
+
+            PropertyGrid propGrid = ((PropertyGrid)(sender));
+            string label = e.ChangedItem.Label;
+            // Matched by display label, so renaming that property's label stops this branch from
+            // running.
+            if ((label == "Series chart type"))
+            {
+                // Both values are compared as strings; a null old or new value would throw here.
+                if ((e.OldValue.ToString() != e.ChangedItem.Value.ToString()))
+                {
+                    ChangeSeriesChartType(e.OldValue.ToString(), e.ChangedItem.Value.ToString());
+                    propGrid.Refresh();
+                }
+            }
+        }
+
+        private void DataSeriesEditor_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if ((DataSeriesEditorClosedEvent != null))
+            {
+                DataSeriesEditorClosedEvent(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Only "Bar" has a case, and it does nothing yet.
+        /// </summary>
+        public void ChangeSeriesChartType(string pOldVal, string pChartType)
+        {
+            switch (pChartType)
+            {
+                case "Bar":
+                    break;
+            }
+        }
+    }
+}
