@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CommandLine.Utility;
 using System.Drawing.Imaging;
 using FAXCOMLib;
+using BitMiracle.LibTiff.Classic;
 
 namespace SendFaxc
 {
@@ -397,70 +398,68 @@ namespace SendFaxc
         /************************************************************************************/
 		public int ConvertToTif()
 		{
-			ImageCodecInfo myImageCodecInfo; 
-			System.Drawing.Imaging.Encoder myEncoder;
-			EncoderParameter myEncoderParameter;
-			EncoderParameters myEncoderParameters;
-			Bitmap			pages;
-			int frame = 0;
-			int ij;
-
-			// Get an ImageCodecInfo object that represents the TIFF codec.
-			myImageCodecInfo = null;
-			// If several TIFF encoders are listed, the last one found is used.
-			foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+			// Empty slots are skipped, so gaps left in bmpFile do not produce blank pages.
+			System.Collections.Generic.List<string> pages = new System.Collections.Generic.List<string>();
+			foreach (string path in bmpFile)
 			{
-				if (codec.MimeType == "image/tiff")
-					myImageCodecInfo = codec;
+				if (path != null)
+					pages.Add(path);
 			}
-    
-			// Save the first page (frame).
-			myEncoder = System.Drawing.Imaging.Encoder.SaveFlag;
-			myEncoderParameters = new EncoderParameters(1);
-			myEncoderParameter = new EncoderParameter(myEncoder,
-				(long)EncoderValue.MultiFrame);
-			myEncoderParameters.Param[0]=myEncoderParameter;
-			pages = null;
-            for(ij=0; ij < bmpFile.Length; ij++)
-            {
-                // Empty slots are skipped, so gaps left in bmpFile do not produce blank pages.
-                if (bmpFile[ij] != null)
-                {
-                    // The first image opens the multi-frame TIFF with the MultiFrame flag. Later
-                    // images are appended to that same Bitmap with FrameDimensionPage, and Flush
-                    // closes the file, so these three steps must stay in this order.
-                    if (frame == 0)
-                    {
-                        pages = (Bitmap)System.Drawing.Image.FromFile(bmpFile[ij]);
-                        pages.Save(tifFile, myImageCodecInfo, myEncoderParameters);
-                    }
-                    else
-                    {
-                        // Save the next page (frame).
-                        myEncoderParameter = new EncoderParameter(myEncoder,
-                            (long)EncoderValue.FrameDimensionPage);
-                        myEncoderParameters.Param[0] = myEncoderParameter;
-                        Bitmap bmpFile2 = (Bitmap)System.Drawing.Image.FromFile(bmpFile[ij]);
-                        pages.SaveAdd(bmpFile2, myEncoderParameters);
-                        bmpFile2.Dispose();
-                    }
-                    frame++;
-                }
-            }
 			// With no images, no TIFF is written and 0 is still returned; SendFax then checks
 			// whether tifFile exists before sending.
-			if (frame > 0)
-			{
-				myEncoderParameter = new EncoderParameter(myEncoder,
-					(long)EncoderValue.Flush);
-				myEncoderParameters.Param[0]=myEncoderParameter;
-				pages.SaveAdd(myEncoderParameters);
-			}
-			// Image.FromFile holds the source file open until disposal, so this must run before
-			// DeleteTempFile can remove the first image.
-			if (pages != null)
-				pages.Dispose();
+			if (pages.Count > 0)
+				WriteTif(pages.ToArray(), tifFile);
 			return 0;
+		}
+		/************************************************************************************
+		// WriteTif
+		// Writes the images, in order, as the pages of one TIFF file. Each image is disposed
+		// after its page is written, so DeleteTempFile can remove the source files.
+		// (GDI+'s multi-frame SaveAdd is not implemented by Mono's libgdiplus, so the pages
+		// are written with LibTiff.Net on every platform.)
+        /************************************************************************************/
+		public static void WriteTif(string[] files, string tifPath)
+		{
+			using (Tiff tif = Tiff.Open(tifPath, "w"))
+			{
+				if (tif == null)
+					throw new IOException("Unable to create " + tifPath);
+				for (short page = 0; page < files.Length; page++)
+				{
+					using (Bitmap image = new Bitmap(files[page]))
+					{
+						int width = image.Width, height = image.Height;
+						tif.SetField(TiffTag.IMAGEWIDTH, width);
+						tif.SetField(TiffTag.IMAGELENGTH, height);
+						tif.SetField(TiffTag.SAMPLESPERPIXEL, 3);
+						tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+						tif.SetField(TiffTag.ORIENTATION, BitMiracle.LibTiff.Classic.Orientation.TOPLEFT);
+						tif.SetField(TiffTag.PHOTOMETRIC, Photometric.RGB);
+						tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+						tif.SetField(TiffTag.COMPRESSION, Compression.LZW);
+						tif.SetField(TiffTag.ROWSPERSTRIP, height);
+						tif.SetField(TiffTag.SUBFILETYPE, FileType.PAGE);
+						tif.SetField(TiffTag.PAGENUMBER, page, (short)files.Length);
+						BitmapData data = image.LockBits(new Rectangle(0, 0, width, height),
+							ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+						byte[] row = new byte[data.Stride];
+						for (int y = 0; y < height; y++)
+						{
+							System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, data.Stride);
+							// GDI+ rows are blue, green, red; TIFF wants red, green, blue.
+							for (int x = 0; x < width * 3; x += 3)
+							{
+								byte blue = row[x];
+								row[x] = row[x + 2];
+								row[x + 2] = blue;
+							}
+							tif.WriteScanline(row, y);
+						}
+						image.UnlockBits(data);
+						tif.WriteDirectory();
+					}
+				}
+			}
 		}
         /************************************************************************************
         // DeleteTempFile
@@ -553,59 +552,7 @@ namespace SendFaxc
 			if (SDialog.ShowDialog() == DialogResult.OK)
 			{
 
-				ImageCodecInfo myImageCodecInfo; 
-				System.Drawing.Imaging.Encoder myEncoder;
-				EncoderParameter myEncoderParameter;
-				EncoderParameters myEncoderParameters;
-				Bitmap			pages;
-				int frame = 0;
-            
-				// Get an ImageCodecInfo object that represents the TIFF codec.
-				myImageCodecInfo = null;
-				foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
-				{
-					if (codec.MimeType == "image/tiff")
-						myImageCodecInfo = codec;
-				}
-    
-				// Save the first page (frame).
-				myEncoder = System.Drawing.Imaging.Encoder.SaveFlag;
-				myEncoderParameters = new EncoderParameters(1);
-				myEncoderParameter = new EncoderParameter(myEncoder,
-					(long)EncoderValue.MultiFrame);
-				myEncoderParameters.Param[0]=myEncoderParameter;
-				pages=null;
-
-				foreach(string path in  FileList)
-				{
-					if (frame == 0)
-					{
-						pages = (Bitmap)System.Drawing.Image.FromFile(path);
-						pages.Save(SDialog.FileName, myImageCodecInfo, myEncoderParameters);
-					}
-					else
-					{
-						// Save the next page (frame).
-						myEncoderParameter = new EncoderParameter(myEncoder,
-							(long)EncoderValue.FrameDimensionPage);
-						myEncoderParameters.Param[0]=myEncoderParameter;
-
-						Bitmap bmpFile2 = (Bitmap)System.Drawing.Image.FromFile(path);
-
-						pages.SaveAdd(bmpFile2, myEncoderParameters);
-					}
-					// The last dropped file also flushes the TIFF, closing out the multi-frame
-					// file.
-					if (frame == FileList.Length -1)
-					{
-						// Close out the file
-						myEncoderParameter = new EncoderParameter(myEncoder,
-							(long)EncoderValue.Flush);
-						myEncoderParameters.Param[0]=myEncoderParameter;
-						pages.SaveAdd(myEncoderParameters);
-					}
-					frame ++;
-				}
+				WriteTif(FileList, SDialog.FileName);
 			}
 			
 		}
