@@ -390,6 +390,77 @@ namespace FAXCOMEXLib
     [ComImport]
     public class FaxDocumentClass : IFaxDocument, FaxDocument
     {
+        [DispId(1)]
+        public virtual extern string Body
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(2)]
+        public virtual extern FaxSender Sender
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(3)]
+        public virtual extern FaxRecipients Recipients
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(4)]
+        public virtual extern string CoverPage
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(4)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(4)]
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(5)]
+        public virtual extern string Subject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(5)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(5)]
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(6)]
+        public virtual extern string Note
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(6)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(6)]
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(11)]
+        public virtual extern FAX_COVERPAGE_TYPE_ENUM CoverPageType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(11)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(11)]
+            [param: In] set;
+        }
+
         /// <summary>
         /// Submits the document to the named server and returns the IDs of the jobs it created as a
         /// VARIANT.
@@ -664,5 +735,23 @@ namespace FAXCOMEXLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
         public virtual extern void Save();
+    }
+
+    [Guid("CDA8ACB0-8CF5-4F6C-9BA2-5931D40C8CAE")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComImport]
+    public class FaxServerClass : IFaxServer, FaxServer
+    {
+        /// <summary>
+        /// Connects to the fax service on the named machine; an empty name is this machine.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        public virtual extern void Connect(
+          [In] [MarshalAs(UnmanagedType.BStr)] string bstrServerName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(17)]
+        public virtual extern void Disconnect();
     }
 }
