@@ -71,14 +71,39 @@ namespace GalteVex
         Value2 = 2,
         ValuePercentage1 = 3,
         ValuePercentage2 = 4,
-        Disabled = 5
+        Disabled = 5,
+        Y_Values_All_0 = 6,
+        Y_Values_All_00 = 7,
+        Y_Percent_100 = 8,
+        Y_Value_0__Y_Percent_100 = 9,
+        Y_Value_0_0__Y_Percent_100 = 10,
+        No_Labels = 11
     }
     public enum BarChartLabelStyle
     {
         Outside = 0,
         Left = 1,
         Right = 2,
-        Center = 3
+        Center = 3,
+        Auto = 4,
+        Inside = 5
+    }
+
+
+    /// <summary>
+    /// The nine positions of a title, named and numbered as System.Drawing.ContentAlignment.
+    /// </summary>
+    public enum DrawingContentAlignment
+    {
+        TopLeft = 1,
+        TopCenter = 2,
+        TopRight = 4,
+        MiddleLeft = 16,
+        MiddleCenter = 32,
+        MiddleRight = 64,
+        BottomLeft = 256,
+        BottomCenter = 512,
+        BottomRight = 1024
     }
 
 
@@ -104,7 +129,16 @@ namespace GalteVex
         Value1 = 5,
         Value2 = 6,
         ValuePercentage1 = 7,
-        ValuePercentage2 = 8
+        ValuePercentage2 = 8,
+        Default = 9,
+        LabelText_Percent = 10,
+        LabelText_Value0 = 11,
+        LabelText_Value00 = 12,
+        Percent = 13,
+        Value0 = 14,
+        Value00 = 15,
+        Value0_Percent = 16,
+        Value00_Percent = 17
     }
 
 }
