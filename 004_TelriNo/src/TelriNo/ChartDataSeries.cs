@@ -389,15 +389,16 @@ namespace TelriNo
             BrowsableAttribute browse = (BrowsableAttribute)des.Attributes[typeof(BrowsableAttribute)];
             ReadOnlyAttribute readOnly = (ReadOnlyAttribute)des.Attributes[typeof(ReadOnlyAttribute)];
             // This reaches a non-public field by name, so it depends on how the framework
-            // implements BrowsableAttribute. If the field is absent, fieldInfo is null and
-            // SetValue throws.
-            System.Reflection.FieldInfo fieldInfo = browse.GetType().GetField("browsable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            // implements BrowsableAttribute: .NET names it "browsable", Mono keeps the Browsable
+            // property's backing field. If neither is there, fieldInfo is null and SetValue throws.
+            System.Reflection.FieldInfo fieldInfo = browse.GetType().GetField("browsable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                ?? browse.GetType().GetField("<Browsable>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             fieldInfo.SetValue(browse, pBool);
         }
 
         /// <summary>
         /// Works like SetBrowseProperty, but on the private "isReadOnly" field of
-        /// ReadOnlyAttribute. The change is likewise shared by every instance of this type.
+        /// ReadOnlyAttribute (under Mono, the IsReadOnly property's backing field). The change is likewise shared by every instance of this type.
         /// </summary>
         private void SetReadOnlyProperty(string pProp, bool pBool)
         {
@@ -407,7 +408,8 @@ namespace TelriNo
             readOnly = (ReadOnlyAttribute)des.Attributes[typeof(ReadOnlyAttribute)];
             // Only SeriesChartTypeStr is passed here, and it declares ReadOnly(true) itself, so
             // the attribute found is its own.
-            System.Reflection.FieldInfo fieldInfo = readOnly.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Reflection.FieldInfo fieldInfo = readOnly.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                ?? readOnly.GetType().GetField("<IsReadOnly>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
             fieldInfo.SetValue(readOnly, pBool);
         }

@@ -125,7 +125,7 @@ namespace TelriNo
         public ChartMDI NewChart(FormNewChart pFormNewChart)
         {
             ChartMDI chart = new ChartMDI();
-            chart.LoadChartDefaultValue(0);
+            chart.LoadChartDefaultValue(1);
             pFormNewChart.chartDataIn = chart.chartData1;
             pFormNewChart.SetChartData();
             chart.chartData1 = pFormNewChart.chartDataIn;
@@ -220,6 +220,8 @@ namespace TelriNo
                     chartProperty.chartDataIn = activeChart.chartData1;
                 }
                 chartProperty.MdiParent = this;
+                chartProperty.StartPosition = FormStartPosition.Manual;
+                chartProperty.Location = new System.Drawing.Point(ClientSize.Width - chartProperty.Width - 8, 0);
             }
             chartProperty.Show();
             chartProperty.Activate();
@@ -234,6 +236,8 @@ namespace TelriNo
                 chartList.currentChart = activeChart;
                 chartList.btnOpenChart.Click += new EventHandler(this.chartList_btnOpenChart_Click);
                 chartList.MdiParent = this;
+                chartList.StartPosition = FormStartPosition.Manual;
+                chartList.Location = new System.Drawing.Point(0, 360);
             }
             chartList.Show();
             chartList.Activate();
@@ -268,8 +272,11 @@ namespace TelriNo
 
         private void JoinChart(ChartMDI pChart)
         {
-            ToolStripManager.RevertMerge(menuStrip);
-            ToolStripManager.RevertMerge(toolStrip);
+            if (activeChart != null)
+            {
+                ToolStripManager.RevertMerge(menuStrip, activeChart.mainMenu);
+                ToolStripManager.RevertMerge(toolStrip, activeChart.toolBar);
+            }
             ChartMDI.SourceGridValueChangedEvent.GridOnValueChanged -= GridValueChanged;
             activeChart = pChart;
             if (chartList != null && !chartList.IsDisposed)

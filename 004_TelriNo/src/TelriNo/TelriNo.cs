@@ -812,8 +812,10 @@ namespace TelriNo
             // Read but never used below; only the Browsable attribute is changed.
             ReadOnlyAttribute readOnly = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 
+            // .NET names the field "browsable"; Mono keeps the Browsable property's backing field.
             FieldInfo TypeDescriptionProviderAssociationTableValueField = attrib.GetType().GetField("browsable",
-             BindingFlags.NonPublic | BindingFlags.Instance);
+             BindingFlags.NonPublic | BindingFlags.Instance)
+             ?? attrib.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
             TypeDescriptionProviderAssociationTableValueField.SetValue(attrib, pBool);
         }
@@ -838,10 +840,12 @@ namespace TelriNo
             ReadOnlyAttribute attrib = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
             attrib = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 
-            // Reflection on a private framework field. GetField returns null if the field has
-            // another name, and SetValue then throws a NullReferenceException.
+            // Reflection on a private framework field: "isReadOnly" in .NET, the IsReadOnly
+            // property's backing field in Mono. GetField returns null if the field has yet another
+            // name, and SetValue then throws a NullReferenceException.
             FieldInfo TypeDescriptionProviderAssociationTableValueField = attrib.GetType().GetField("isReadOnly",
-             BindingFlags.NonPublic | BindingFlags.Instance);
+             BindingFlags.NonPublic | BindingFlags.Instance)
+             ?? attrib.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
             TypeDescriptionProviderAssociationTableValueField.SetValue(attrib, pBool);
         }

@@ -1,0 +1,175 @@
+// Stand-in for System.Windows.Forms.DataVisualization.Charting, the chart control of .NET
+// Framework, which Mono does not implement (adding a ChartArea throws NotImplementedException).
+// Only the types and members that GalteVex and TelriNo use are here, under an assembly name of
+// its own. A plain renderer draws the chart on screen, into SaveImage's files and on printed
+// pages: back colour and border, titles, the legend, the axes with their titles, labels and grid
+// lines, and column, bar, line, pie and doughnut series in their colours with their labels.
+// Gradients, hatching, images, 3D, border skins and anti-aliasing settings are kept, not drawn.
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+
+namespace System.Windows.Forms.DataVisualization.Charting
+{
+    public class Chart : Control, ISupportInitialize
+    {
+        public Chart()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            ChartAreas = new ChartAreaCollection(this);
+            Legends = new LegendCollection(this);
+            Series = new SeriesCollection(this);
+            Titles = new TitleCollection(this);
+            Printing = new PrintingManager(this);
+            BackColor = Color.White;
+            Size = new Size(300, 300);
+        }
+
+        public ChartAreaCollection ChartAreas { get; }
+        public LegendCollection Legends { get; }
+        public SeriesCollection Series { get; }
+        public TitleCollection Titles { get; }
+        public PrintingManager Printing { get; }
+        public BorderSkin BorderSkin { get; } = new BorderSkin();
+        public AntiAliasingStyles AntiAliasing { get; set; } = AntiAliasingStyles.All;
+        public GradientStyle BackGradientStyle { get; set; }
+        public Color BackSecondaryColor { get; set; } = Color.Empty;
+        public ChartHatchStyle BackHatchStyle { get; set; }
+        public string BackImage { get; set; } = "";
+        public ChartImageAlignmentStyle BackImageAlignment { get; set; }
+        public Color BackImageTransparentColor { get; set; } = Color.Empty;
+        public ChartImageWrapMode BackImageWrapMode { get; set; }
+        public Color BorderlineColor { get; set; } = Color.White;
+        public ChartDashStyle BorderlineDashStyle { get; set; } = ChartDashStyle.NotSet;
+        public int BorderlineWidth { get; set; } = 1;
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            new ChartRenderer(this).Draw(e.Graphics, ClientRectangle);
+        }
+
+        private Bitmap Render()
+        {
+            Bitmap bitmap = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+            using (Graphics g = Graphics.FromImage(bitmap))
+                new ChartRenderer(this).Draw(g, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            return bitmap;
+        }
+
+        public void SaveImage(string imageFileName, ChartImageFormat format)
+        {
+            using (FileStream stream = File.Create(imageFileName))
+                SaveImage(stream, format);
+        }
+
+        public void SaveImage(Stream imageStream, ChartImageFormat format)
+        {
+            SaveImage(imageStream, ToImageFormat(format));
+        }
+
+        public void SaveImage(string imageFileName, ImageFormat format)
+        {
+            using (FileStream stream = File.Create(imageFileName))
+                SaveImage(stream, format);
+        }
+
+        public void SaveImage(Stream imageStream, ImageFormat format)
+        {
+            using (Bitmap bitmap = Render())
+            {
+                if (format.Guid == ImageFormat.Emf.Guid)
+                    SaveEmf(imageStream, bitmap);
+                else
+                    bitmap.Save(imageStream, format);
+            }
+        }
+
+        /// <summary>An EMF file holding the drawn chart.</summary>
+        private static void SaveEmf(Stream imageStream, Bitmap bitmap)
+        {
+            using (Graphics reference = Graphics.FromImage(bitmap))
+            {
+                IntPtr hdc = reference.GetHdc();
+                try
+                {
+                    using (Metafile metafile = new Metafile(imageStream, hdc, new Rectangle(0, 0, bitmap.Width, bitmap.Height), MetafileFrameUnit.Pixel, EmfType.EmfOnly))
+                    using (Graphics g = Graphics.FromImage(metafile))
+                        g.DrawImage(bitmap, 0, 0);
+                }
+                finally
+                {
+                    reference.ReleaseHdc(hdc);
+                }
+            }
+        }
+
+        private static ImageFormat ToImageFormat(ChartImageFormat format)
+        {
+            switch (format)
+            {
+                case ChartImageFormat.Jpeg: return ImageFormat.Jpeg;
+                case ChartImageFormat.Png: return ImageFormat.Png;
+                case ChartImageFormat.Tiff: return ImageFormat.Tiff;
+                case ChartImageFormat.Gif: return ImageFormat.Gif;
+                case ChartImageFormat.Emf: return ImageFormat.Emf;
+                default: return ImageFormat.Bmp;
+            }
+        }
+
+        internal void DrawOnPage(Graphics g, Rectangle bounds)
+        {
+            // The chart keeps its own proportions inside the page's margins.
+            float scale = Math.Min((float)bounds.Width / Math.Max(1, Width), (float)bounds.Height / Math.Max(1, Height));
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
+            g.TranslateTransform(bounds.X, bounds.Y);
+            g.ScaleTransform(scale, scale);
+            new ChartRenderer(this).Draw(g, new Rectangle(0, 0, Width, Height));
+            g.Restore(state);
+        }
+    }
+
+    /// <summary>Page setup, preview and printing of the chart through one PrintDocument.</summary>
+    public class PrintingManager
+    {
+        private readonly Chart chart;
+
+        public PrintingManager(Chart chart)
+        {
+            this.chart = chart;
+            PrintDocument = new PrintDocument();
+            PrintDocument.PrintPage += (s, e) => chart.DrawOnPage(e.Graphics, e.MarginBounds);
+        }
+
+        public PrintDocument PrintDocument { get; set; }
+
+        public void PageSetup()
+        {
+            using (PageSetupDialog dialog = new PageSetupDialog { Document = PrintDocument })
+                dialog.ShowDialog(chart.FindForm());
+        }
+
+        public void PrintPreview()
+        {
+            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument })
+                dialog.ShowDialog(chart.FindForm());
+        }
+
+        public void Print(bool showPrintDialog)
+        {
+            if (showPrintDialog)
+            {
+                using (PrintDialog dialog = new PrintDialog { Document = PrintDocument, UseEXDialog = true })
+                    if (dialog.ShowDialog(chart.FindForm()) != DialogResult.OK)
+                        return;
+            }
+            PrintDocument.Print();
+        }
+    }
+}
