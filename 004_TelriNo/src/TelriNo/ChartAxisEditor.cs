@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using System.Design;
+using System.Linq;
 
 namespace TelriNo
 {
@@ -400,19 +401,32 @@ namespace TelriNo
             myform.CancelButton = null;
 
             System.Windows.Forms.TableLayoutPanel myTableLayoutPanel;
-            // Assumes the first control of the form is a TableLayoutPanel and its sixth child is
-            // the property grid; a different layout throws on the cast or index, or the "as" cast
-            // yields null and no change events are raised.
-            myTableLayoutPanel = (TableLayoutPanel)myform.Controls[0];
-            myPropertyGrid = myTableLayoutPanel.Controls[5] as System.Windows.Forms.PropertyGrid;
+            // .NET lays the form out in a TableLayoutPanel, first of its controls, with the
+            // property grid in it; Mono puts the same controls on the form itself. The grid is the
+            // PropertyGrid among the layout's controls either way; without one no change events
+            // are raised.
+            myTableLayoutPanel = myform.Controls[0] as TableLayoutPanel;
+            Control myLayout = myTableLayoutPanel != null ? (Control)myTableLayoutPanel : myform;
+            myPropertyGrid = myLayout.Controls.OfType<System.Windows.Forms.PropertyGrid>().FirstOrDefault();
             if (myPropertyGrid != null)
             {
                 myPropertyGrid.PropertyValueChanged +=new PropertyValueChangedEventHandler(ChartAxisEditor_PropertyValueChanged);
             }
 
-            // The type checks guard the index lookups against a different layout, but the indexes
-            // themselves still throw if the panels hold fewer children than expected.
-            if (myTableLayoutPanel.Controls[1] is TableLayoutPanel)
+            // Mono's Add and Remove buttons are the form's own.
+            if (myTableLayoutPanel == null)
+            {
+                foreach (Button button in myform.Controls.OfType<Button>())
+                {
+                    if (button.Text == "Add" || button.Text == "Remove")
+                    {
+                        button.Visible = false;
+                    }
+                }
+            }
+            // In .NET the type checks guard the index lookups against a different layout, but the
+            // indexes themselves still throw if the panels hold fewer children than expected.
+            else if (myTableLayoutPanel.Controls[1] is TableLayoutPanel)
             {
                 TableLayoutPanel leftTableLayoutPanel = (TableLayoutPanel)myTableLayoutPanel.Controls[1];
                 // The first two buttons of the nested panel are hidden; together with

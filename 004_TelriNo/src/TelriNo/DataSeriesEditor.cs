@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using System.ComponentModel.Design;
@@ -73,17 +74,29 @@ namespace TelriNo
             cancelButton.Visible = false;
             cancelButton.Enabled = false;
             frmCollection.CancelButton = null;
-            // Assumes the first control is the main layout panel and the sixth is the property
-            // grid; a different layout would make tlpMain null here.
+            // .NET lays the form out in a main TableLayoutPanel, first of its controls, with the
+            // property grid in it; Mono puts the same controls on the form itself. The grid is the
+            // PropertyGrid among the layout's controls either way.
             TableLayoutPanel tlpMain = frmCollection.Controls[0] as TableLayoutPanel;
-            propGrid = tlpMain.Controls[5] as PropertyGrid;
+            Control layout = tlpMain != null ? (Control)tlpMain : frmCollection;
+            propGrid = layout.Controls.OfType<PropertyGrid>().FirstOrDefault();
             if (propGrid != null)
             {
                 propGrid.PropertyValueChanged += DataSeriesEditor_PropertyValueChanged;
             }
-            // The first two buttons in this inner panel are hidden; the is-checks skip any slot
-            // that isn't a button.
-            if ((tlpMain.Controls[1] is TableLayoutPanel))
+            // The Add and Remove buttons are hidden: in .NET the first two buttons of the inner
+            // panel (the is-checks skip any slot that isn't a button), in Mono the form's own.
+            if (tlpMain == null)
+            {
+                foreach (Button button in frmCollection.Controls.OfType<Button>())
+                {
+                    if (button.Text == "Add" || button.Text == "Remove")
+                    {
+                        button.Visible = false;
+                    }
+                }
+            }
+            else if ((tlpMain.Controls[1] is TableLayoutPanel))
             {
                 TableLayoutPanel tlpToolStrip = (TableLayoutPanel)(tlpMain.Controls[1]);
                 if ((tlpToolStrip.Controls[0] is Button))

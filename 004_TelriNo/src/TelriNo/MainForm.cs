@@ -36,6 +36,16 @@ namespace TelriNo
         public MainForm()
         {
             InitializeComponent();
+            // Edits in the series and axis editors, opened from the properties panel, are applied
+            // like the panel's own.
+            DataSeriesEditor.DataSeriesEditorValueChanged += ChartPropertyValueChanged;
+            ChartAxisEditor.ChartAxisEditorValueChanged += ChartPropertyValueChanged;
+            FormClosed += delegate
+            {
+                DataSeriesEditor.DataSeriesEditorValueChanged -= ChartPropertyValueChanged;
+                ChartAxisEditor.ChartAxisEditorValueChanged -= ChartPropertyValueChanged;
+                ChartMDI.SourceGridValueChangedEvent.GridOnValueChanged -= GridValueChanged;
+            };
         }
 
         private void InitializeComponent()
