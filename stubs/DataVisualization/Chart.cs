@@ -125,13 +125,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal void DrawOnPage(Graphics g, Rectangle bounds)
         {
-            // The chart keeps its own proportions inside the page's margins.
+            // The chart keeps its own proportions inside the page's margins. It is drawn as a
+            // picture at twice its size, since Mono's printing places scaled text apart from
+            // the shapes around it.
             float scale = Math.Min((float)bounds.Width / Math.Max(1, Width), (float)bounds.Height / Math.Max(1, Height));
-            System.Drawing.Drawing2D.GraphicsState state = g.Save();
-            g.TranslateTransform(bounds.X, bounds.Y);
-            g.ScaleTransform(scale, scale);
-            new ChartRenderer(this).Draw(g, new Rectangle(0, 0, Width, Height));
-            g.Restore(state);
+            using (Bitmap bitmap = new Bitmap(Math.Max(1, Width * 2), Math.Max(1, Height * 2)))
+            {
+                using (Graphics picture = Graphics.FromImage(bitmap))
+                {
+                    picture.ScaleTransform(2, 2);
+                    new ChartRenderer(this).Draw(picture, new Rectangle(0, 0, Width, Height));
+                }
+                g.DrawImage(bitmap, bounds.X, bounds.Y, Width * scale, Height * scale);
+            }
         }
     }
 
