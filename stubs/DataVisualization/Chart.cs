@@ -91,23 +91,41 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
-        /// <summary>An EMF file holding the drawn chart.</summary>
+        /// <summary>
+        /// An EMF file holding the drawn chart as one picture record (Mono cannot record
+        /// metafiles): the header, a StretchDIBits record with the 24-bit pixels, and the end.
+        /// </summary>
         private static void SaveEmf(Stream imageStream, Bitmap bitmap)
         {
-            using (Graphics reference = Graphics.FromImage(bitmap))
+            int w = bitmap.Width, h = bitmap.Height, stride = (w * 3 + 3) & ~3;
+            int bitsSize = stride * h, pictureSize = 80 + 40 + bitsSize, total = 88 + pictureSize + 20;
+            BinaryWriter writer = new BinaryWriter(imageStream);
+            // EMR_HEADER: bounds in pixels, frame in hundredths of a millimetre at 96 dpi.
+            writer.Write(1); writer.Write(88);
+            writer.Write(0); writer.Write(0); writer.Write(w - 1); writer.Write(h - 1);
+            writer.Write(0); writer.Write(0); writer.Write(w * 2540 / 96); writer.Write(h * 2540 / 96);
+            writer.Write(0x464D4520); writer.Write(0x10000); writer.Write(total); writer.Write(3);
+            writer.Write((short)1); writer.Write((short)0); writer.Write(0); writer.Write(0); writer.Write(0);
+            writer.Write(1024); writer.Write(768); writer.Write(271); writer.Write(203);
+            // EMR_STRETCHDIBITS: the whole picture copied onto the whole frame.
+            writer.Write(81); writer.Write(pictureSize);
+            writer.Write(0); writer.Write(0); writer.Write(w - 1); writer.Write(h - 1);
+            writer.Write(0); writer.Write(0); writer.Write(0); writer.Write(0); writer.Write(w); writer.Write(h);
+            writer.Write(80); writer.Write(40); writer.Write(120); writer.Write(bitsSize);
+            writer.Write(0); writer.Write(0x00CC0020); writer.Write(w); writer.Write(h);
+            writer.Write(40); writer.Write(w); writer.Write(h); writer.Write((short)1); writer.Write((short)24);
+            writer.Write(0); writer.Write(bitsSize); writer.Write(3780); writer.Write(3780); writer.Write(0); writer.Write(0);
+            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            byte[] row = new byte[stride];
+            for (int y = h - 1; y >= 0; y--)
             {
-                IntPtr hdc = reference.GetHdc();
-                try
-                {
-                    using (Metafile metafile = new Metafile(imageStream, hdc, new Rectangle(0, 0, bitmap.Width, bitmap.Height), MetafileFrameUnit.Pixel, EmfType.EmfOnly))
-                    using (Graphics g = Graphics.FromImage(metafile))
-                        g.DrawImage(bitmap, 0, 0);
-                }
-                finally
-                {
-                    reference.ReleaseHdc(hdc);
-                }
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, Math.Min(stride, data.Stride));
+                writer.Write(row);
             }
+            bitmap.UnlockBits(data);
+            // EMR_EOF.
+            writer.Write(14); writer.Write(20); writer.Write(0); writer.Write(16); writer.Write(20);
+            writer.Flush();
         }
 
         private static ImageFormat ToImageFormat(ChartImageFormat format)
