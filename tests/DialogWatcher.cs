@@ -20,6 +20,7 @@ namespace Tests
         public string FileName;
         public Action<string> Report = delegate { };
         private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly HashSet<Form> answering = new HashSet<Form>();
 
         public DialogWatcher()
         {
@@ -44,17 +45,25 @@ namespace Tests
                 }
                 if (!form.Modal)
                     continue;
+                if (answering.Contains(form))
+                    continue;
+                answering.Add(form);
                 Dialogs.Add(form.GetType().Name + " " + form.Text);
                 Report("Dialog: " + form.GetType().Name + " " + form.Text);
-                if (Answer != null && Answer(form))
-                    return;
-                ComboBox fileName = Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (fileName != null && FileName != null)
-                    fileName.Text = FileName;
-                if (form.AcceptButton != null)
-                    form.AcceptButton.PerformClick();
-                else
-                    form.Close();
+                // Answered after this tick, so that the watcher goes on answering what the answer
+                // opens in turn (an overwrite question, say).
+                form.BeginInvoke((Action)delegate
+                {
+                    if (Answer != null && Answer(form))
+                        return;
+                    ComboBox fileName = Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (fileName != null && FileName != null)
+                        fileName.Text = FileName;
+                    if (form.AcceptButton != null)
+                        form.AcceptButton.PerformClick();
+                    else
+                        form.Close();
+                });
                 return;
             }
         }
