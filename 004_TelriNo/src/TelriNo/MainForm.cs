@@ -124,6 +124,8 @@ namespace TelriNo
         public void ShowChart(ChartMDI pChart)
         {
             pChart.lastOpenFolder = lastOpenFolder;
+            // A closed chart leaves the menus, tool bar and panels.
+            pChart.FormClosed += delegate { if (activeChart == pChart) JoinChart(null); };
             pChart.MdiParent = this;
             pChart.Show();
         }
@@ -273,8 +275,6 @@ namespace TelriNo
             ChartMDI chart = ActiveMdiChild as ChartMDI;
             if (chart == null || chart == activeChart)
             {
-                if (ActiveMdiChild == null && activeChart != null && activeChart.IsDisposed)
-                    JoinChart(null);
                 return;
             }
             JoinChart(chart);
@@ -300,7 +300,6 @@ namespace TelriNo
             ToolStripManager.Merge(pChart.mainMenu, menuStrip);
             ToolStripManager.Merge(pChart.toolBar, toolStrip);
             ChartMDI.SourceGridValueChangedEvent.GridOnValueChanged += GridValueChanged;
-            pChart.FormClosed += delegate { if (activeChart == pChart) JoinChart(null); };
             if (chartProperty != null && !chartProperty.IsDisposed)
             {
                 chartProperty.chartDataIn = pChart.chartData1;
