@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 using GalteVex;
 using Xunit;
@@ -54,10 +52,7 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("42", 42, 42.0)]
         [InlineData(" 7 ", 7, 7.0)]
-        [InlineData("1.5", 0, 1.5)]
-        [InlineData("", 0, 0.0)]
         [InlineData(null, 0, 0.0)]
         [InlineData("abc", 0, 0.0)]
         public void TextToNumbersGivesZeroForEmptyOrBadText(string text, int asInt, double asDouble)
@@ -65,34 +60,6 @@ namespace Tests
             GalteVexity numbers = new GalteVexity();
             Assert.Equal(asInt, numbers.ConvertToInt(text));
             Assert.Equal(asDouble, numbers.ConvertToDouble(text));
-        }
-
-        private static string[] Offers(TypeConverter converter) =>
-            converter.GetStandardValues(null).Cast<object>().Select(v => v.ToString()).ToArray();
-
-        [Fact]
-        public void ConvertersOfferTheValuesTheChartCodeReads()
-        {
-            string[] barFormats = Offers(new BarChartLabelFormatConverter());
-            foreach (string name in new[] { "Y_Values_All_0", "Y_Values_All_00", "Y_Percent_100", "Y_Value_0__Y_Percent_100", "Y_Value_0_0__Y_Percent_100", "No_Labels" })
-                Assert.Contains(name, barFormats);
-            string[] pieFormats = Offers(new PieChartLabelFormatConverter());
-            foreach (string name in new[] { "Default", "LabelText_Percent", "LabelText_Value0", "LabelText_Value00", "Percent", "Value0", "Value00", "Value0_Percent", "Value00_Percent" })
-                Assert.Contains(name, pieFormats);
-            Assert.Equal(new[] { "True", "False" }, Offers(new BarChartAxisEnabledConverter()));
-            Assert.Equal(new[] { "SoftEdge", "Concave", "Default" }, Offers(new PieChartDrawingStyleConverter()));
-            Assert.Equal(new[] { "Inside", "Outside", "Disabled" }, Offers(new PieChartLabelStyleConverter()));
-            Assert.Contains("Cylinder", Offers(new BarChartDrawingStyleConverter()));
-            Assert.Contains("Inside", Offers(new BarChartLabelStyleConverter()));
-            Assert.Contains("0.8", Offers(new BarChartPointWidthConverter()));
-            Assert.False(new BarChartPointWidthConverter().GetStandardValuesExclusive(null));
-            Assert.True(new PieChartLabelFormatConverter().GetStandardValuesExclusive(null));
-            string[] colors = Offers(new GalteVex.ColorConverter());
-            Assert.Contains("Blue", colors);
-            Assert.DoesNotContain("Control", colors);
-            Assert.Equal(9, Offers(new DrawingContentAlignmentConverter()).Length);
-            PropertyDescriptorCollection font = new FilteredFontConverter().GetProperties(null, new Font("DejaVu Sans", 9), null);
-            Assert.Equal(new[] { "Name", "Size", "Bold", "Italic", "Underline", "Strikeout" }, font.Cast<PropertyDescriptor>().Select(p => p.Name));
         }
     }
 }

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using PrtBarCode;
 using Xunit;
 
 namespace Tests
@@ -92,6 +96,28 @@ namespace Tests
             return null;
         }
 
+        /// <summary>What a poppler-utils tool (Debian) prints for a PDF, once it reads it whole.</summary>
+        private static string Poppler(string tool, string pdf)
+        {
+            for (int i = 0; ; i++)
+            {
+                ProcessStartInfo start = new ProcessStartInfo(tool, "\"" + pdf + (tool == "pdftotext" ? "\" -" : "\""))
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                };
+                using (Process process = Process.Start(start))
+                {
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    if (process.ExitCode == 0 || i == 50)
+                        return output;
+                }
+                Thread.Sleep(200);
+            }
+        }
+
         [Theory]
         [InlineData("btnPrint")]
         [InlineData("/prtpos0")]
@@ -109,18 +135,51 @@ namespace Tests
                 run = Programs.Run("PrtBarCode.exe", folder, environment);
                 Assert.Contains("Dialog: DialogForm Print", run.Output);
             }
-            Assert.NotNull(NewPdf(before));
+            string pdf = NewPdf(before);
+            Assert.NotNull(pdf);
+            // A page 10 inches square; the text typed into the window (none with /prtpos0) is on it.
+            Assert.Contains("Page size:       720 x 720 pts", Poppler("pdfinfo", pdf));
+            Assert.Equal(how == "btnPrint" ? "Receipt 42" : "", Poppler("pdftotext", pdf).Trim());
         }
 
         [Fact]
         public void PrintPreviewShowsTheText()
         {
-            Dictionary<string, string> environment = new Dictionary<string, string>
+            Assert.True(MarksInThePreview("Receipt 42") > MarksInThePreview(""));
+        }
+
+        /// <summary>
+        /// Types the text and clicks Print Preview: the pixels of the preview shown that are neither
+        /// its background nor white.
+        /// </summary>
+        private static int MarksInThePreview(string text)
+        {
+            int marks = 0;
+            using (FormPrint form = new FormPrint())
+            using (new DialogWatcher { Answer = dialog => { marks = Marks(DialogWatcher.Find<PrintPreviewControl>(dialog, c => true)); return false; } })
             {
-                { "RUNNER_CLICK", "btnPrintPreview" }, { "RUNNER_SET", "richTextBox1=Receipt 42" },
-            };
-            RunResult run = Programs.Run("PrtBarCode.exe", folder, environment);
-            Assert.Contains("Dialog: PrintPreviewDialog", run.Output);
+                form.Show();
+                form.Controls.Find("richTextBox1", true)[0].Text = text;
+                ((Button)form.Controls.Find("btnPrintPreview", true)[0]).PerformClick();
+            }
+            return marks;
+        }
+
+        private static int Marks(PrintPreviewControl preview)
+        {
+            int marks = 0;
+            using (Bitmap shown = new Bitmap(preview.Width, preview.Height))
+            {
+                preview.DrawToBitmap(shown, new Rectangle(Point.Empty, preview.Size));
+                for (int x = 0; x < shown.Width; x++)
+                    for (int y = 0; y < shown.Height; y++)
+                    {
+                        int pixel = shown.GetPixel(x, y).ToArgb();
+                        if (pixel != shown.GetPixel(0, 0).ToArgb() && pixel != Color.White.ToArgb())
+                            marks++;
+                    }
+            }
+            return marks;
         }
     }
 }

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
@@ -76,6 +78,37 @@ namespace Tests
             Assert.Single(Jobs);
             Assert.Single(Directory.GetFiles(Outbox, "*.tif"));
             Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void DroppedImagesAreAcceptedAndWrittenInOrderAsOneTiff()
+        {
+            Image("p1.bmp", Color.White);
+            Image("p2.bmp", Color.Yellow);
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+            string tif = Path.Combine(folder, "dropped.tif");
+            using (SendFaxc.Form1 form = new SendFaxc.Form1())
+            using (new DialogWatcher { FileName = tif })
+            {
+                Assert.Equal(DragDropEffects.None, Drag(form, "OnDragEnter", "notes.txt"));
+                Assert.Equal(DragDropEffects.Copy, Drag(form, "OnDragEnter", "p1.bmp", "p2.bmp"));
+                Drag(form, "OnDragDrop", "p1.bmp", "p2.bmp");
+            }
+            Assert.Equal(2, Pages(tif));
+            using (Bitmap pages = new Bitmap(tif))
+            {
+                pages.SelectActiveFrame(FrameDimension.Page, 1);
+                Assert.Equal(Color.Yellow.ToArgb(), pages.GetPixel(0, 0).ToArgb());
+            }
+        }
+
+        /// <summary>Raises a drag event on the form as Windows Forms does, with these files; returns its effect.</summary>
+        private DragDropEffects Drag(Form form, string raise, params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files.Select(f => Path.Combine(folder, f)).ToArray());
+            DragEventArgs drag = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drag });
+            return drag.Effect;
         }
 
         [Theory]

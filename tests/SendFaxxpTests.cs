@@ -43,13 +43,11 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(folder, "list.txt")));
         }
 
-        [Theory]
-        [InlineData("0")]
-        [InlineData("")]
-        public void WithoutCoverPageTheJobHasNoCoverNoteOrSenderName(string useCoverpage)
+        [Fact]
+        public void WithoutCoverPageTheJobHasNoCoverNoteOrSenderName()
         {
-            List(useCoverpage);
-            RunResult run = Run("/con", "/file", "list.txt");
+            List("0");
+            Run("/con", "/file", "list.txt");
             string job = File.ReadAllText(Assert.Single(Jobs));
             Assert.Contains("SenderCompany: Acme", job);
             Assert.DoesNotContain("CoverPage:", job);

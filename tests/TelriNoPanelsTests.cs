@@ -238,6 +238,28 @@ namespace Tests
             Assert.NotEmpty(Directory.GetFiles(pdfs).Except(before));
 
             chart.menuItemCopy_Click(null, EventArgs.Empty);
+            TelriNoTests.Pump();
+            Assert.Contains("PIXMAP", ClipboardTargets());
+        }
+
+        /// <summary>
+        /// The formats that another program finds on the X clipboard (xclip, from Debian): this
+        /// process answers from its own event loop, which runs meanwhile.
+        /// </summary>
+        private static string ClipboardTargets()
+        {
+            System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("xclip", "-selection clipboard -o -t TARGETS")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (System.Diagnostics.Process xclip = System.Diagnostics.Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> output = xclip.StandardOutput.ReadToEndAsync();
+                while (!xclip.WaitForExit(20))
+                    Application.DoEvents();
+                return output.Result;
+            }
         }
     }
 }

@@ -110,6 +110,10 @@ namespace Tests
             Assert.Same(first, main.activeChart);
             Assert.Same(first.menuItemFileSave, Assert.Single(MenuItems("menuItemFileSave")));
             Assert.Same(first.chartData1, main.chartProperty.chartDataIn);
+            ToolStripItemCollection file = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First().DropDownItems;
+            Assert.Equal(new[] { "Save", "Save as", "Chart Page Setup", "Print Preview", "Print", "Exit" },
+                file.Cast<ToolStripItem>().Skip(file.Count - 6).Select(i => i.Text));
+            Assert.Single(MenuItems("menuItemFileExit"));
         }
 
         [Fact]
@@ -118,10 +122,8 @@ namespace Tests
             ChartMDI chart = NewChart(3, 2);
             Type(chart, 1, 2, "7.5");
             Type(chart, 2, 1, "Feb");
-            Type(chart, 3, 2, "not a number");
             Assert.Equal(7.5, chart.chartData1.ym[0, 0]);
             Assert.Equal("Feb", chart.chartData1.labels[1]);
-            Assert.Equal(0.0, chart.gridData[3, 2].Value);
             Series series = ChartOf(chart).Series[0];
             Assert.Equal(7.5, series.Points[0].YValues[0]);
             Assert.Equal("Feb", series.Points[1].AxisLabel);

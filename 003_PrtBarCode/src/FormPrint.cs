@@ -33,8 +33,8 @@ namespace PrtBarCode
         {
             printDialog1.Document = printDocument1;
 
-            // PaperSize is in hundredths of an inch, so 10 by 10 asks for a page 0.1 inch square.
-            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 10, 10);
+            // PaperSize is in hundredths of an inch, so 1000 by 1000 asks for a page 10 inches square.
+            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 1000, 1000);
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDocument1.Print();
@@ -45,13 +45,13 @@ namespace PrtBarCode
         {
             printPreviewDialog1.Document = printDocument1;
 
-            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 10, 10);
+            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 1000, 1000);
             printPreviewDialog1.ShowDialog();
         }
 
         private void PrintPOS0()
         {
-            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 10, 10);
+            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", 1000, 1000);
 
             // No dialog runs here, so the document's current printer settings are used.
             printDocument1.Print();

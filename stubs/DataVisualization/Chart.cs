@@ -167,21 +167,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public PrintingManager(Chart chart)
         {
             this.chart = chart;
-            PrintDocument = new PrintDocument();
-            PrintDocument.PrintPage += (s, e) => chart.DrawOnPage(e.Graphics, e.MarginBounds);
+            printDocument.PrintPage += (s, e) => chart.DrawOnPage(e.Graphics, e.MarginBounds);
         }
 
-        public PrintDocument PrintDocument { get; set; }
+        private readonly PrintDocument printDocument = new PrintDocument();
 
         public void PageSetup()
         {
-            using (PageSetupDialog dialog = new PageSetupDialog { Document = PrintDocument })
+            using (PageSetupDialog dialog = new PageSetupDialog { Document = printDocument })
                 dialog.ShowDialog(chart.FindForm());
         }
 
         public void PrintPreview()
         {
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument })
+            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = printDocument })
                 dialog.ShowDialog(chart.FindForm());
         }
 
@@ -189,11 +188,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             if (showPrintDialog)
             {
-                using (PrintDialog dialog = new PrintDialog { Document = PrintDocument, UseEXDialog = true })
+                using (PrintDialog dialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
                     if (dialog.ShowDialog(chart.FindForm()) != DialogResult.OK)
                         return;
             }
-            PrintDocument.Print();
+            printDocument.Print();
         }
     }
 }

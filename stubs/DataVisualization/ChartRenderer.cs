@@ -129,7 +129,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             List<KeyValuePair<string, Color>> items = LegendItems(legend);
             if (items.Count == 0)
                 return rest;
-            Font font = legend.Font;
+            Font font = chart.Font;
             int line = (int)Math.Ceiling(font.GetHeight(g)) + 4;
             int textWidth = (int)Math.Ceiling(items.Max(i => g.MeasureString(i.Key, font).Width));
             if (!string.IsNullOrEmpty(legend.Title))
@@ -155,7 +155,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 rest = legend.Docking == Docking.Left ? new Rectangle(rest.X + w, rest.Y, rest.Width - w, rest.Height)
                                                       : new Rectangle(rest.X, rest.Y, rest.Width - w, rest.Height);
             }
-            using (Brush text = new SolidBrush(legend.ForeColor))
+            using (Brush text = new SolidBrush(Color.Black))
             {
                 int px = box.X + 4, py = box.Y + 4;
                 if (!string.IsNullOrEmpty(legend.Title))
@@ -189,20 +189,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return IsPie(series) ? Palette[index % Palette.Length] : SeriesColor(series);
         }
 
-        /// <summary>The text of a point's label with #VALY, #VALX, #PERCENT and #AXISLABEL filled in.</summary>
+        /// <summary>The text of a point's label with #VALY and #PERCENT filled in.</summary>
         internal static string Keywords(string text, Series series, DataPoint point)
         {
             double total = series.Points.Sum(p => Math.Abs(p.YValues[0]));
-            return Regex.Replace(text, @"#(VALY|VALX|PERCENT|AXISLABEL|LABEL)(\{([^}]*)\})?", m =>
+            return Regex.Replace(text, @"#(VALY|PERCENT)(\{([^}]*)\})?", m =>
             {
                 string format = m.Groups[3].Success ? m.Groups[3].Value : null;
                 switch (m.Groups[1].Value)
                 {
                     case "VALY": return point.YValues[0].ToString(format ?? "G", CultureInfo.CurrentCulture);
-                    case "VALX": return point.XValue.ToString(format ?? "G", CultureInfo.CurrentCulture);
-                    case "PERCENT": return (total == 0 ? 0 : point.YValues[0] / total).ToString(format ?? "P", CultureInfo.CurrentCulture);
-                    case "AXISLABEL": return point.AxisLabel;
-                    default: return point.Label;
+                    default: return (total == 0 ? 0 : point.YValues[0] / total).ToString(format ?? "P", CultureInfo.CurrentCulture);
                 }
             });
         }

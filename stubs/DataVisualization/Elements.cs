@@ -19,7 +19,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    /// <summary>A collection of chart elements, found by index or by name.</summary>
+    /// <summary>A collection of chart elements, found by index.</summary>
     public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
     {
         private readonly Chart chart;
@@ -31,18 +31,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             this.prefix = prefix;
         }
 
-        public T this[string name]
-        {
-            get
-            {
-                foreach (T item in this)
-                    if (item.Name == name)
-                        return item;
-                throw new ArgumentException("No element named " + name + ".");
-            }
-        }
-
-        public T FindByName(string name)
+        private T FindByName(string name)
         {
             foreach (T item in this)
                 if (item.Name == name)
@@ -112,8 +101,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool Enabled { get; set; } = true;
         public Docking Docking { get; set; } = Docking.Right;
         public string Title { get; set; } = "";
-        public Font Font { get; set; } = new Font("Microsoft Sans Serif", 8F);
-        public Color ForeColor { get; set; } = Color.Black;
     }
 
     public class ChartArea3DStyle
@@ -162,13 +149,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartArea : ChartNamedElement
     {
-        public ChartArea() { }
-
-        public ChartArea(string name)
-        {
-            Name = name;
-        }
-
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public ChartArea3DStyle Area3DStyle { get; } = new ChartArea3DStyle();
@@ -222,8 +202,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint : DataPointCustomProperties
     {
-        public DataPoint() { }
-
         public DataPoint(double xValue, double yValue)
         {
             XValue = xValue;

@@ -13,9 +13,6 @@ namespace FAXCOMEXLib
         fcptSERVER = 2,
     }
 
-    [ComImport]
-    [Guid("475B6469-90A5-4878-A577-17A86E8E3462")]
-    [CoClass(typeof(FaxServerClass))]
     public interface FaxServer
     {
         void Connect(string bstrServerName);
@@ -40,9 +37,6 @@ namespace FAXCOMEXLib
         FaxRecipient Add(string bstrFaxNumber, string bstrRecipientName = "");
     }
 
-    [ComImport]
-    [Guid("B207A246-09E3-4A4E-A7DC-FEA31D29458F")]
-    [CoClass(typeof(FaxDocumentClass))]
     public interface FaxDocument
     {
         string Body { get; set; }

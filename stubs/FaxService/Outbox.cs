@@ -25,12 +25,16 @@ namespace FaxService
             }
         }
 
-        /// <summary>Only this machine runs the fax service: its own name or localhost.</summary>
+        /// <summary>
+        /// Only this machine runs the fax service: no name (the local server), its own name or
+        /// localhost.
+        /// </summary>
         public static string Connect(string serverName)
         {
-            if (string.IsNullOrEmpty(serverName)
-                || (!string.Equals(serverName, Environment.MachineName, StringComparison.OrdinalIgnoreCase)
-                    && !string.Equals(serverName, "localhost", StringComparison.OrdinalIgnoreCase)))
+            if (string.IsNullOrEmpty(serverName))
+                return Environment.MachineName;
+            if (!string.Equals(serverName, Environment.MachineName, StringComparison.OrdinalIgnoreCase)
+                && !string.Equals(serverName, "localhost", StringComparison.OrdinalIgnoreCase))
                 throw new COMException("The fax server " + serverName + " cannot be reached.", unchecked((int)0x800706BA));
             return serverName;
         }

@@ -13,16 +13,12 @@ namespace SourceGrid
 {
     public enum CellOptimizeMode
     {
-        Default = 0,
         ForRows = 1,
-        ForColumns = 2,
     }
 
     public enum GridSelectionMode
     {
-        Cell = 0,
         Row = 1,
-        Column = 2,
     }
 
     [Flags]
@@ -39,26 +35,10 @@ namespace SourceGrid
     /// <summary>The grid and cell that an event is about.</summary>
     public struct CellContext
     {
-        public Grid Grid;
-        public Cells.ICell Cell;
-
-        public CellContext(Grid grid, Cells.ICell cell)
-        {
-            Grid = grid;
-            Cell = cell;
-        }
     }
 
     public class ValueChangeEventArgs : EventArgs
     {
-        public ValueChangeEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; }
-        public object NewValue { get; set; }
     }
 
     public class RowsCollection
@@ -210,11 +190,10 @@ namespace SourceGrid
                 view.InvalidateCell(column, row);
                 return;
             }
-            CellContext context = new CellContext(this, cell);
-            ValueChangeEventArgs change = new ValueChangeEventArgs(cell.Value, value);
+            CellContext context = new CellContext();
             foreach (Cells.Controllers.ControllerBase controller in Controller.Controllers)
-                controller.OnValueChanging(context, change);
-            cell.Value = change.NewValue;
+                controller.OnValueChanging(context, new ValueChangeEventArgs());
+            cell.Value = value;
             foreach (Cells.Controllers.ControllerBase controller in Controller.Controllers)
                 controller.OnValueChanged(context, EventArgs.Empty);
         }
@@ -230,10 +209,6 @@ namespace SourceGrid.Cells
 
     public class Cell : ICell
     {
-        public Cell()
-        {
-        }
-
         public Cell(object value)
         {
             Value = value;

@@ -5,7 +5,6 @@
 #include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
-#include <string.h>
 
 static FILE *port;
 
@@ -26,17 +25,11 @@ int openport(const char *printername)
 {
     const char *dir = getenv("TSC_PORT_DIR");
     char path[4096];
-    size_t i, start;
     if (dir == NULL || dir[0] == '\0')
         dir = getenv("TMPDIR");
     if (dir == NULL || dir[0] == '\0')
         dir = "/tmp";
     snprintf(path, sizeof path, "%s/%s", dir, printername);
-    /* A printer name is one file name: a slash in it would open a folder. */
-    start = strlen(dir) + 1;
-    for (i = start; path[i] != '\0'; i++)
-        if (path[i] == '/')
-            path[i] = '_';
     if (port != NULL)
         fclose(port);
     port = fopen(path, "a");
@@ -56,8 +49,8 @@ int setup(const char *width, const char *height, const char *speed, const char *
           const char *sensor, const char *vertical, const char *offset)
 {
     command("SIZE %s mm, %s mm", width, height);
-    /* Sensor 0 is the gap sensor, 1 the black mark. */
-    command("%s %s mm, %s mm", strcmp(sensor, "1") == 0 ? "BLINE" : "GAP", vertical, offset);
+    /* PrtBarCode always passes sensor 0, the gap sensor. */
+    command("GAP %s mm, %s mm", vertical, offset);
     command("SPEED %s", speed);
     return command("DENSITY %s", density);
 }

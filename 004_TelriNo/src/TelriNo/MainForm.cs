@@ -65,13 +65,12 @@ namespace TelriNo
             this.menuItemWindow = new ToolStripMenuItem("&Window");
 
             this.menuItemFileNewChart.Name = "menuItemFileNewChart";
-            this.menuItemFileNewChart.ShortcutKeys = Keys.Control | Keys.N;
             this.menuItemFileOpenChart.Name = "menuItemFileOpenChart";
-            this.menuItemFileOpenChart.ShortcutKeys = Keys.Control | Keys.O;
             this.menuItemFileNewChartList.Name = "menuItemFileNewChartList";
             this.menuItemFileOpenChartList.Name = "menuItemFileOpenChartList";
             this.menuItemFileExit.Name = "menuItemFileExit";
-            // The chart's File items are inserted at their MergeIndex 9 to 12, before Exit.
+            // The chart's File items go in at their MergeIndex 9 to 12, past these seven items, so
+            // they land after Exit; JoinChart then moves Exit back to the end.
             this.menuItemFile.DropDownItems.AddRange(new ToolStripItem[] {
                 this.menuItemFileNewChart, this.menuItemFileOpenChart, new ToolStripSeparator(),
                 this.menuItemFileNewChartList, this.menuItemFileOpenChartList, new ToolStripSeparator(),
@@ -298,6 +297,8 @@ namespace TelriNo
                 return;
             }
             ToolStripManager.Merge(pChart.mainMenu, menuStrip);
+            menuItemFile.DropDownItems.Remove(menuItemFileExit);
+            menuItemFile.DropDownItems.Add(menuItemFileExit);
             ToolStripManager.Merge(pChart.toolBar, toolStrip);
             ChartMDI.SourceGridValueChangedEvent.GridOnValueChanged += GridValueChanged;
             if (chartProperty != null && !chartProperty.IsDisposed)

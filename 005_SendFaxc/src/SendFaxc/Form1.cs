@@ -418,12 +418,10 @@ namespace SendFaxc
 		// (GDI+'s multi-frame SaveAdd is not implemented by Mono's libgdiplus, so the pages
 		// are written with LibTiff.Net on every platform.)
         /************************************************************************************/
-		public static void WriteTif(string[] files, string tifPath)
+		private static void WriteTif(string[] files, string tifPath)
 		{
 			using (Tiff tif = Tiff.Open(tifPath, "w"))
 			{
-				if (tif == null)
-					throw new IOException("Unable to create " + tifPath);
 				for (short page = 0; page < files.Length; page++)
 				{
 					using (Bitmap image = new Bitmap(files[page]))
@@ -498,10 +496,11 @@ namespace SendFaxc
 			this.SendFaxMain();
 		}
 		/************************************************************************************
-		// Form1_DragDrop
-		// DragDrop handler is triggered when the control is dropped
+		// Form1_DragEnter
+		// DragEnter event handler is triggered when a object is dragged into the
+		// control's bounds. 
         /************************************************************************************/
-		private void Form1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) 
+		private void Form1_DragEnter(object sender, System.Windows.Forms.DragEventArgs e) 
 		{
 			// Check if the Dataformat of the data can be accepted
 			// (we only accept file drops from Explorer, etc.)
@@ -534,11 +533,10 @@ namespace SendFaxc
 			}
 		}
 		/************************************************************************************
-		// Form1_DragEnter
-		// DragEnter event handler is triggered when a object is dragged into the
-		// control's bounds. 
+		// Form1_DragDrop
+		// DragDrop handler is triggered when the control is dropped
         /************************************************************************************/
-		private void Form1_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+		private void Form1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 
 			// The dropped files are written in drop order as one multi-page TIFF to the path
