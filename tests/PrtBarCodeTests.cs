@@ -171,11 +171,12 @@ namespace Tests
             using (Bitmap shown = new Bitmap(preview.Width, preview.Height))
             {
                 preview.DrawToBitmap(shown, new Rectangle(Point.Empty, preview.Size));
+                int background = shown.GetPixel(0, 0).ToArgb();
                 for (int x = 0; x < shown.Width; x++)
                     for (int y = 0; y < shown.Height; y++)
                     {
                         int pixel = shown.GetPixel(x, y).ToArgb();
-                        if (pixel != shown.GetPixel(0, 0).ToArgb() && pixel != Color.White.ToArgb())
+                        if (pixel != background && pixel != Color.White.ToArgb())
                             marks++;
                     }
             }
