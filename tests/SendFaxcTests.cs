@@ -118,7 +118,9 @@ namespace Tests
         {
             File.WriteAllText(Path.Combine(folder, "doc.pdf"), "%PDF-1.4");
             List("RECIPIENT=Bob", "FAXNO=777", "FAXSERVER=(local)", "SENDERCOMPANY=Acme", "PDFFILE=doc.pdf");
-            RunResult run = mode == null ? Run(null, "/file", "list.txt") : Run(null, mode, "/file", "list.txt");
+            // A list name that holds a colon stays the value of /file.
+            File.Move(Path.Combine(folder, "list.txt"), Path.Combine(folder, "list 10:30.txt"));
+            RunResult run = mode == null ? Run(null, "/file", "list 10:30.txt") : Run(null, mode, "/file", "list 10:30.txt");
             Assert.Empty(run.Messages);
             string job = File.ReadAllText(Assert.Single(Jobs));
             Assert.Contains("FaxNumber: 777", job);

@@ -47,7 +47,9 @@ namespace Tests
         public void WithoutCoverPageTheJobHasNoCoverNoteOrSenderName()
         {
             List("0");
-            Run("/con", "/file", "list.txt");
+            // A list name that holds a colon stays the value of /file.
+            File.Move(Path.Combine(folder, "list.txt"), Path.Combine(folder, "list 10:30.txt"));
+            Run("/con", "/file", "list 10:30.txt");
             string job = File.ReadAllText(Assert.Single(Jobs));
             Assert.Contains("SenderCompany: Acme", job);
             Assert.DoesNotContain("CoverPage:", job);

@@ -144,6 +144,31 @@ namespace Tests
         }
 
         [Fact]
+        public void PointAndSeriesCountsFollowTheirEdits()
+        {
+            ChartPropertyEdit("Data points", 12, 1);
+            ChartPropertyEdit("Data points", 1, 3);
+            Assert.Equal(3, TelriNoTests.ChartOf(chart).Series[0].Points.Count);
+
+            ChartMDI bars = main.NewChart(new FormNewChart { chartType = 5, chartStyle = 1 });
+            main.ShowChart(bars);
+            TelriNoTests.Pump();
+            ChartPropertyEdit("Number of data series", 1, 3);
+            ChartPropertyEdit("Number of data series", 3, 1);
+            ChartPropertyEdit("Number of data series", 1, 2);
+            Assert.Equal(new[] { "Series1", "Series2" }, main.chartProperty.barChartProp.DataSeries.Select(s => s.SeriesName));
+            Assert.Equal(2, TelriNoTests.ChartOf(bars).Series.Count);
+        }
+
+        /// <summary>Sets a count in the properties panel as a user types it there.</summary>
+        private void ChartPropertyEdit(string label, int oldValue, int newValue)
+        {
+            PropertyDescriptor property = TypeDescriptor.GetProperties(main.chartProperty.barChartProp).Cast<PropertyDescriptor>().Single(p => p.DisplayName == label);
+            property.SetValue(main.chartProperty.barChartProp, newValue);
+            Edited(main.chartProperty.chartPropertyGrid, label, oldValue, newValue);
+        }
+
+        [Fact]
         public void SeriesAndAxisEditorsApplyTheirEdits()
         {
             BarChartProp properties = main.chartProperty.barChartProp;

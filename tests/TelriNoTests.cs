@@ -183,6 +183,8 @@ namespace Tests
             chart.chartData1.title = "Sales";
             string file = SaveAs(chart, "sales.cht");
             Assert.Equal(0, chart.saveAsRetVal);
+            SaveAs(chart, "sales.txt");
+            Assert.Equal(1, chart.saveAsRetVal);
             chart.Close();
 
             ChartMDI again = main.OpenChart(file);
@@ -224,6 +226,20 @@ namespace Tests
             ChartMDI old = main.OpenChart(file);
             Assert.Equal(SeriesChartType.Line, old.chartData1.SeriesChartType[0]);
             Assert.Equal(SeriesChartType.Line, ChartOf(old).Series[0].ChartType);
+        }
+
+        [Fact]
+        public void PieChartFilesWithTwoSeriesDrawBoth()
+        {
+            ChartMDI chart = NewChart(2, 1);
+            string file = SaveAs(chart, "pies.cht");
+            string xml = File.ReadAllText(file);
+            int start = xml.IndexOf("<Series>", xml.IndexOf("<Series>") + 1), end = xml.IndexOf("</Series>") + "</Series>".Length;
+            File.WriteAllText(file, xml.Insert(end, xml.Substring(start, end - start)));
+            ChartMDI pies = main.OpenChart(file);
+            Assert.Empty(watcher.Messages);
+            Assert.Equal(SeriesChartType.Pie, ChartOf(pies).Series[1].ChartType);
+            Assert.Equal(12, ChartOf(pies).Series[1].Points.Count);
         }
 
         [Theory]

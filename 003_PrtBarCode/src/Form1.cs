@@ -71,6 +71,8 @@ namespace PrtBarCode
             string strLine;
             string tmpValue;
 
+            // The file is closed even when a line throws.
+            using (file)
             while ((strLine = file.ReadLine()) != null)
             {
                 string[] strLinePairs = new string[2];
@@ -199,7 +201,7 @@ namespace PrtBarCode
             TSCLIB_DLL.clearbuffer();
             TSCLIB_DLL.barcode("20", "120", "128", "52", "1", "0", "2", "2", labelProdCode.Trim());
             TSCLIB_DLL.windowsfont(20, 10, 18, 0, 0, 0, "ARIAL", labelCompanyName.Trim());
-            TSCLIB_DLL.windowsfont(20, 36, 32, 0, 0, 0, "ARIAL", labelProdPrice.Trim());
+            TSCLIB_DLL.windowsfont(20, 28, 32, 0, 0, 0, "ARIAL", labelProdPrice.Trim());
             TSCLIB_DLL.windowsfont(20, 63, 18, 0, 0, 0, "ARIAL", labelProdDesc1.Trim());
             TSCLIB_DLL.windowsfont(20, 80, 18, 0, 0, 0, "ARIAL", labelProdDesc2.Trim());
             // The two internal codes print joined by " / ", which still appears when both are

@@ -337,12 +337,15 @@ namespace SendFaxxp
             try
             {  
                 oDoc.ConnectedSubmit(oServer);
-                oServer.Disconnect();
             }
             catch (Exception e)
             {
                 Win.MessageBox.Show(e.Message + Environment.NewLine + e.Source + Environment.NewLine + "target=" + e.TargetSite);
                 return 1;
+            }
+            finally
+            {
+                oServer.Disconnect();
             }
             Console.WriteLine("Send to server ok.");
 
@@ -409,7 +412,9 @@ namespace CommandLine.Utility
         public Arguments(string[] Args)
         {
             Parameters = new StringDictionary();
-            Regex Spliter = new Regex(@"^-{1,2}|^/|=|:", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            // '=' and ':' end a switch's name only, so a value such as C:\list.txt after a space
+            // stays whole.
+            Regex Spliter = new Regex(@"^-{1,2}|^/|(?<=^(?:-{1,2}|/)[^=:]*)[=:]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             Regex Remover = new Regex(@"^['""]?(.*?)['""]?$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
             string Parameter = null;

@@ -137,7 +137,7 @@ namespace TelriNo
         settings.Indent = true;
         settings.Encoding = Encoding.UTF8;
 
-        XmlWriter writer = XmlWriter.Create(pFileName, settings);
+        using (XmlWriter writer = XmlWriter.Create(pFileName, settings))
         {
           writer.WriteStartDocument();
           writer.WriteStartElement("ChartList");

@@ -1138,7 +1138,8 @@ namespace TelriNo
 
         /// <summary>
         /// Exports the chart as an image, or saves its settings as a .cht file. Sets saveAsRetVal
-        /// to 0 when the dialog is confirmed, or to 1 when it is cancelled.
+        /// to 0 when the file is written, or to 1 when the dialog is cancelled, the name has none
+        /// of the endings or the chart file cannot be written.
         /// </summary>
         public void menuItemFileSaveAs_Click(object sender, EventArgs e)
         {
@@ -1159,6 +1160,7 @@ namespace TelriNo
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                retVal = 0;
                 System.Windows.Forms.DataVisualization.Charting.ChartImageFormat imgFile = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
                 // The format is chosen from the file name's ending, compared case-sensitively
                 // without the dot, not from the selected filter. A name matching none of the
@@ -1203,12 +1205,13 @@ namespace TelriNo
                         chartData1.FileName = saveFileDialog1.FileName;
                         valuechanged = false;
                     }
+                    else
+                        retVal = 1;
                 }
+                else
+                    retVal = 1;
 
                 lastOpenFolder = System.IO.Path.GetDirectoryName(chartData1.FileName);
-                // 0 records only that the dialog was confirmed; SaveChartXML shows its own message
-                // on failure.
-                retVal = 0;
             }
             saveAsRetVal = retVal;
         }
@@ -1567,14 +1570,14 @@ namespace TelriNo
             pChart.Series[ictr].ChartType = chartData1.SeriesChartType[ictr];
 
             // Pie drawing styles other than Default are 2D effects, so 3D is switched off for
-            // them.
+            // them. Every series is drawn in the one chart area.
             if (GalteVex.PieChartDrawStyle.Default.ToString() == chartData1.SeriesPieDrawingStyle[ictr])
             {
-                pChart.ChartAreas[ictr].Area3DStyle.Enable3D = chartData1.Area3DStyleEnable3D;
+                pChart.ChartAreas[0].Area3DStyle.Enable3D = chartData1.Area3DStyleEnable3D;
             }
             else
             {
-                pChart.ChartAreas[ictr].Area3DStyle.Enable3D = false;
+                pChart.ChartAreas[0].Area3DStyle.Enable3D = false;
             }
             pChart.Series[ictr].LegendText = chartData1.LegendText[ictr];
             pChart.Series[ictr].Points.Clear();
@@ -3224,9 +3227,9 @@ namespace TelriNo
             //  If no x-axis value, default to count
             if (ctrXValue == 0)
             {
-                for (int i_pos = 0; i_pos < chartData1.ymIndex[0]; i_pos++)
+                for (int i_pos = 0; i_pos < chartData1.ymIndex[pSeq]; i_pos++)
                 {
-                    chartData1.xValue[0, i_pos] = i_pos + 1;
+                    chartData1.xValue[pSeq, i_pos] = i_pos + 1;
                 }
             }
         }

@@ -252,10 +252,13 @@ namespace TelriNo
                             e.ChangedItem.PropertyDescriptor.SetValue(chartPropertyGrid.SelectedObject, nVal);
                         }
                         // The step between new points is the gap between the last two x values of
-                        // the first row, so the old point count must be at least 2. For example,
-                        // 6.0 and 8.0 give ds = 2 and dsx = 8.
-                        ds = chartDataIn.xValue[0, oldVal - 1] - chartDataIn.xValue[0, oldVal - 2];
-                        dsx = chartDataIn.xValue[0, oldVal - 1];
+                        // the first row. For example, 6.0 and 8.0 give ds = 2 and dsx = 8. With
+                        // fewer than 2 old points ds stays 0.
+                        if (oldVal >= 2)
+                        {
+                            ds = chartDataIn.xValue[0, oldVal - 1] - chartDataIn.xValue[0, oldVal - 2];
+                            dsx = chartDataIn.xValue[0, oldVal - 1];
+                        }
                         // New points continue the x sequence with that fixed step. For example,
                         // growing from 4 to 6 points after ..., 6, 8 writes 10 and 12. Shrinking
                         // leaves xValue as it is.
@@ -341,15 +344,15 @@ namespace TelriNo
                                 barChartProp.DataSeries[k].ChartType = chartDataIn.charttype;
                             }
                         }
-                        // Only COLUMN and LINE charts drop trailing series here. For other types
-                        // the DataSeries list keeps its old length.
+                        // Column, bar, line and combo charts drop trailing series here, so the
+                        // list again holds nVal entries.
                         if (oldVal > nVal)
                         {
-                            if (chartDataIn.charttype == (int)JPCChartType.COLUMN)
+                            if (chartDataIn.charttype == (int)JPCChartType.COLUMN || chartDataIn.charttype == (int)JPCChartType.COLUMN2D || chartDataIn.charttype == (int)JPCChartType.BAR)
                             {
                                 barChartProp.DataSeries.RemoveRange(nVal, oldVal - nVal);
                             }
-                            else if (chartDataIn.charttype == (int)JPCChartType.LINE)
+                            else if (chartDataIn.charttype == (int)JPCChartType.LINE || chartDataIn.charttype == (int)JPCChartType.COMBO_COLUMN_LINE)
                             {
                                 barChartProp.DataSeries.RemoveRange(nVal, oldVal - nVal);
                             }

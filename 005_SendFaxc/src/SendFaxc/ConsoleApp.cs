@@ -167,21 +167,24 @@ namespace SendFaxc
             }
             // The document file itself is handed to the fax server. The display name is the same
             // for every job.
-            FaxDoc lobjCover = (FAXCOMLib.FaxDoc)lobjKernel.CreateDocument(pFileName);
-            lobjCover.RecipientName = pRecipientName;
-            lobjCover.FaxNumber = pstrFaxNumber;
-            lobjCover.DisplayName = "Messaging System";
-            lobjCover.SenderCompany = pSenderCompany;
-
             try
             {
+                FaxDoc lobjCover = (FAXCOMLib.FaxDoc)lobjKernel.CreateDocument(pFileName);
+                lobjCover.RecipientName = pRecipientName;
+                lobjCover.FaxNumber = pstrFaxNumber;
+                lobjCover.DisplayName = "Messaging System";
+                lobjCover.SenderCompany = pSenderCompany;
+
                 lobjCover.Send();
-                lobjKernel.Disconnect();
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
                 return 1;
+            }
+            finally
+            {
+                lobjKernel.Disconnect();
             }
             return 0;
         }

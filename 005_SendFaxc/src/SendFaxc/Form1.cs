@@ -339,22 +339,25 @@ namespace SendFaxc
             }
 			// Create a CreateDocument object and set the document attributes
 			// The CreateDocument returns a new instance and stores it in a C# variable named "objDoc".
-                objDoc = (FAXCOMLib.FaxDoc)objServer.CreateDocument(pFileName);
-			objDoc.RecipientName = pRecipientName;
-			objDoc.FaxNumber = pstrFaxNumber;
-			objDoc.DisplayName="Messaging System";
-			objDoc.SenderCompany=pSenderCompany;
-			// SEND THE FAX!!!
 			try
 			{
+                objDoc = (FAXCOMLib.FaxDoc)objServer.CreateDocument(pFileName);
+				objDoc.RecipientName = pRecipientName;
+				objDoc.FaxNumber = pstrFaxNumber;
+				objDoc.DisplayName="Messaging System";
+				objDoc.SenderCompany=pSenderCompany;
+				// SEND THE FAX!!!
 				objDoc.Send();
-                // Disconnect is only reached after a successful Send.
-                objServer.Disconnect();
 			}
 			catch (Exception e)
 			{
 				MessageBox.Show(e.Message);
                 return 1;
+			}
+			finally
+			{
+                // The server is disconnected whether or not the document was sent.
+                objServer.Disconnect();
 			}
             return 0;
 
@@ -377,6 +380,8 @@ namespace SendFaxc
                 {
                     MessageBox.Show("Unable to convert to fax file. " + tifFile + Environment.NewLine
                         + "Fax process aborted.");
+                    Cursor.Current = Cursors.Default;
+                    btnSendFax.Enabled = true;
                     return;
                 }
                 tFileName = tifFile;
@@ -389,7 +394,9 @@ namespace SendFaxc
                 this.textBoxRecipientName.Text, this.textBoxRecipientFax.Text,
                 this.textBoxFaxServer.Text, this.textBoxSenderCompany.Text);
             Cursor.Current = Cursors.Default;
-            // The form only closes after a successful send; on failure it stays open in GUI mode.
+            btnSendFax.Enabled = true;
+            // The form only closes after a successful send; on failure it stays open in GUI mode
+            // for another try.
             if (ret == 0)
                 this.Close();
 		}

@@ -25,10 +25,11 @@ namespace CommandLine.Utility
             // StringDictionary stores keys in lower case, so -FILE and -file are the same
             // parameter, and the indexer returns null for an absent one.
             Parameters = new StringDictionary();
-            // Splits off one leading -, -- or / and then splits at the first '=' or ':'. The count
-            // of 3 keeps any further separators inside the value: "-file=c:\a.txt" gives "",
-            // "file", "c:\a.txt".
-            Regex Spliter = new Regex(@"^-{1,2}|^/|=|:",
+            // Splits off one leading -, -- or / and then splits at the first '=' or ':' of that
+            // switch. The count of 3 keeps any further separators inside the value:
+            // "-file=c:\a.txt" gives "", "file", "c:\a.txt". An argument that is no switch is not
+            // split, so "c:\a.txt" after a space stays whole.
+            Regex Spliter = new Regex(@"^-{1,2}|^/|(?<=^(?:-{1,2}|/)[^=:]*)[=:]",
                 RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
             // Strips at most one leading and one trailing quote.
@@ -48,9 +49,6 @@ namespace CommandLine.Utility
                 // Split off the leading '-', '--' or '/' and split at '=' or ':'
                 Parts = Spliter.Split(Txt, 3);
 
-                // A drive path after a space, as in "-file c:\a.txt", splits at its ':' into two
-                // parts. It is then read as a new parameter, and file becomes "true". Joining with
-                // '=' or ':' keeps the path as the value.
                 switch (Parts.Length)
                 {
                     // Found a value (for the last parameter 
