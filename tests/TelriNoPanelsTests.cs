@@ -146,26 +146,24 @@ namespace Tests
         [Fact]
         public void PointAndSeriesCountsFollowTheirEdits()
         {
-            ChartPropertyEdit("Data points", 12, 1);
-            ChartPropertyEdit("Data points", 1, 3);
+            BarChartProp properties = main.chartProperty.barChartProp;
+            properties.YIndex = 1;
+            Edited(main.chartProperty.chartPropertyGrid, "Data points", 12, 1);
+            properties.YIndex = 3;
+            Edited(main.chartProperty.chartPropertyGrid, "Data points", 1, 3);
             Assert.Equal(3, TelriNoTests.ChartOf(chart).Series[0].Points.Count);
 
             ChartMDI bars = main.NewChart(new FormNewChart { chartType = 5, chartStyle = 1 });
             main.ShowChart(bars);
             TelriNoTests.Pump();
-            ChartPropertyEdit("Number of data series", 1, 3);
-            ChartPropertyEdit("Number of data series", 3, 1);
-            ChartPropertyEdit("Number of data series", 1, 2);
-            Assert.Equal(new[] { "Series1", "Series2" }, main.chartProperty.barChartProp.DataSeries.Select(s => s.SeriesName));
+            properties = main.chartProperty.barChartProp;
+            foreach (int[] change in new[] { new[] { 1, 3 }, new[] { 3, 1 }, new[] { 1, 2 } })
+            {
+                properties.DataSeriesNo = change[1];
+                Edited(main.chartProperty.chartPropertyGrid, "Number of data series", change[0], change[1]);
+            }
+            Assert.Equal(new[] { "Series1", "Series2" }, properties.DataSeries.Select(s => s.SeriesName));
             Assert.Equal(2, TelriNoTests.ChartOf(bars).Series.Count);
-        }
-
-        /// <summary>Sets a count in the properties panel as a user types it there.</summary>
-        private void ChartPropertyEdit(string label, int oldValue, int newValue)
-        {
-            PropertyDescriptor property = TypeDescriptor.GetProperties(main.chartProperty.barChartProp).Cast<PropertyDescriptor>().Single(p => p.DisplayName == label);
-            property.SetValue(main.chartProperty.barChartProp, newValue);
-            Edited(main.chartProperty.chartPropertyGrid, label, oldValue, newValue);
         }
 
         [Fact]

@@ -135,7 +135,6 @@ namespace PrtBarCode
                     labelPriceCode = strLinePairs[1];
             }
 
-            file.Close();
             // The name is taken from the box, so an edit there is used on the next button press
             // unless the file sets PRINTERNAME.
             printerDriver = textBoxPrinterName.Text;
