@@ -333,9 +333,7 @@ namespace TelriNo
         /// </summary>
         protected override string GetDisplayText(object value)
         {
-            // The new instance is replaced at once by the cast value.
-            ChartAxisPropGrid myobject = new ChartAxisPropGrid();
-            myobject = (ChartAxisPropGrid)value;
+            ChartAxisPropGrid myobject = (ChartAxisPropGrid)value;
 
             return base.GetDisplayText(myobject.AxisName);
 
@@ -346,8 +344,7 @@ namespace TelriNo
         /// </summary>
         protected override bool CanRemoveInstance(object value)
         {
-            ChartAxisPropGrid myobject = new ChartAxisPropGrid();
-            myobject = (ChartAxisPropGrid)value;
+            ChartAxisPropGrid myobject = (ChartAxisPropGrid)value;
             return false;
         }
         protected override CollectionForm CreateCollectionForm()
@@ -381,8 +378,6 @@ namespace TelriNo
                     //Now that we have a PropertyGrid object we can set the different visual options of it.
                     myPropertyGrid.ToolbarVisible = true;
                     myPropertyGrid.HelpVisible = true;
-
-                    System.Type PropGridType = myPropertyGrid.GetType();
                 }
             }
 

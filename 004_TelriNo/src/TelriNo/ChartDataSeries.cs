@@ -387,7 +387,6 @@ namespace TelriNo
             PropertyDescriptor des = TypeDescriptor.GetProperties(GetType())[pProp];
 
             BrowsableAttribute browse = (BrowsableAttribute)des.Attributes[typeof(BrowsableAttribute)];
-            ReadOnlyAttribute readOnly = (ReadOnlyAttribute)des.Attributes[typeof(ReadOnlyAttribute)];
             // This reaches a non-public field by name, so it depends on how the framework
             // implements BrowsableAttribute: .NET names it "browsable", Mono keeps the Browsable
             // property's backing field. If neither is there, fieldInfo is null and SetValue throws.
@@ -404,8 +403,6 @@ namespace TelriNo
         {
             PropertyDescriptor des = TypeDescriptor.GetProperties(GetType())[pProp];
             ReadOnlyAttribute readOnly = (ReadOnlyAttribute)des.Attributes[typeof(ReadOnlyAttribute)];
-
-            readOnly = (ReadOnlyAttribute)des.Attributes[typeof(ReadOnlyAttribute)];
             // Only SeriesChartTypeStr is passed here, and it declares ReadOnly(true) itself, so
             // the attribute found is its own.
             System.Reflection.FieldInfo fieldInfo = readOnly.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)

@@ -251,8 +251,6 @@ namespace TelriNo
 
     public void ReadChartListGeneralSection(XmlDocument pDoc)
     {
-      FontConverter  FontCon = new FontConverter();
-
       XmlNodeList aNodes = pDoc.SelectNodes("//ChartList/General");
 
       foreach (XmlNode aNode in aNodes)

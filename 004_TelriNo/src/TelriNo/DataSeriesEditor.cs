@@ -22,8 +22,7 @@ namespace TelriNo
         /// </summary>
         protected override string GetDisplayText(object value)
         {
-            ChartDataSeries curSeries = new ChartDataSeries();
-            curSeries = ((ChartDataSeries)(value));
+            ChartDataSeries curSeries = ((ChartDataSeries)(value));
             return base.GetDisplayText(curSeries.SeriesName);
         }
 
@@ -32,8 +31,7 @@ namespace TelriNo
         /// </summary>
         protected override bool CanRemoveInstance(object value)
         {
-            ChartDataSeries curSeries = new ChartDataSeries();
-            curSeries = ((ChartDataSeries)(value));
+            ChartDataSeries curSeries = ((ChartDataSeries)(value));
             return false;
         }
 
@@ -116,64 +114,13 @@ namespace TelriNo
         }
 
         public delegate void DataSeriesEditorValueChangedEventHandler(object sender, PropertyValueChangedEventArgs e);
-        private static DataSeriesEditorValueChangedEventHandler DataSeriesEditorValueChangedEvent;
         /// <summary>
-        /// Static event, so it fires for every editor instance; the compare-exchange loops retry
-        /// until add or remove lands without losing a concurrent change.
+        /// Static event, so it fires for every editor instance.
         /// </summary>
-        public static event DataSeriesEditorValueChangedEventHandler DataSeriesEditorValueChanged
-        {
-            add
-            {
-                DataSeriesEditorValueChangedEventHandler handler = DataSeriesEditorValueChangedEvent;
-                DataSeriesEditorValueChangedEventHandler prev;
-                do
-                {
-                    prev = handler;
-                    DataSeriesEditorValueChangedEventHandler next = (DataSeriesEditorValueChangedEventHandler)Delegate.Combine(prev, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorValueChangedEvent, next, prev);
-                } while ((handler != prev));
-            }
-            remove
-            {
-                DataSeriesEditorValueChangedEventHandler handler = DataSeriesEditorValueChangedEvent;
-                DataSeriesEditorValueChangedEventHandler prev;
-                do
-                {
-                    prev = handler;
-                    DataSeriesEditorValueChangedEventHandler next = (DataSeriesEditorValueChangedEventHandler)Delegate.Remove(prev, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorValueChangedEvent, next, prev);
-                } while ((handler != prev));
-            }
-        }
+        public static event DataSeriesEditorValueChangedEventHandler DataSeriesEditorValueChanged;
 
         public delegate void DataSeriesEditorClosedEventHandler(object sender, FormClosedEventArgs e);
-        private static DataSeriesEditorClosedEventHandler DataSeriesEditorClosedEvent;
-        public static event DataSeriesEditorClosedEventHandler DataSeriesEditorClosed
-        {
-            add
-            {
-                DataSeriesEditorClosedEventHandler handler = DataSeriesEditorClosedEvent;
-                DataSeriesEditorClosedEventHandler prev;
-                do
-                {
-                    prev = handler;
-                    DataSeriesEditorClosedEventHandler next = (DataSeriesEditorClosedEventHandler)Delegate.Combine(prev, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorClosedEvent, next, prev);
-                } while ((handler != prev));
-            }
-            remove
-            {
-                DataSeriesEditorClosedEventHandler handler = DataSeriesEditorClosedEvent;
-                DataSeriesEditorClosedEventHandler prev;
-                do
-                {
-                    prev = handler;
-                    DataSeriesEditorClosedEventHandler next = (DataSeriesEditorClosedEventHandler)Delegate.Remove(prev, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref DataSeriesEditorClosedEvent, next, prev);
-                } while ((handler != prev));
-            }
-        }
+        public static event DataSeriesEditorClosedEventHandler DataSeriesEditorClosed;
 
         /// <summary>
         /// Subscribers are told first, then a chart type change is handled and the grid repainted
@@ -181,9 +128,9 @@ namespace TelriNo
         /// </summary>
         private void DataSeriesEditor_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
         {
-            if ((DataSeriesEditorValueChangedEvent != null))
+            if ((DataSeriesEditorValueChanged != null))
             {
-                DataSeriesEditorValueChangedEvent(this, e);
+                DataSeriesEditorValueChanged(this, e);
             }
 
             PropertyGrid propGrid = ((PropertyGrid)(sender));
@@ -203,9 +150,9 @@ namespace TelriNo
 
         private void DataSeriesEditor_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if ((DataSeriesEditorClosedEvent != null))
+            if ((DataSeriesEditorClosed != null))
             {
-                DataSeriesEditorClosedEvent(this, e);
+                DataSeriesEditorClosed(this, e);
             }
         }
 

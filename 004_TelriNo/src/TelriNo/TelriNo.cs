@@ -809,15 +809,13 @@ namespace TelriNo
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(this.GetType())[pProp];
             BrowsableAttribute attrib = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
-            // Read but never used below; only the Browsable attribute is changed.
-            ReadOnlyAttribute readOnly = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 
             // .NET names the field "browsable"; Mono keeps the Browsable property's backing field.
-            FieldInfo TypeDescriptionProviderAssociationTableValueField = attrib.GetType().GetField("browsable",
+            FieldInfo fieldInfo = attrib.GetType().GetField("browsable",
              BindingFlags.NonPublic | BindingFlags.Instance)
              ?? attrib.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            TypeDescriptionProviderAssociationTableValueField.SetValue(attrib, pBool);
+            fieldInfo.SetValue(attrib, pBool);
         }
 
         /// <summary>
@@ -838,16 +836,15 @@ namespace TelriNo
             // That gives it an attribute instance of its own to change, so the attribute must stay
             // on the property.
             ReadOnlyAttribute attrib = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
-            attrib = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 
             // Reflection on a private framework field: "isReadOnly" in .NET, the IsReadOnly
             // property's backing field in Mono. GetField returns null if the field has yet another
             // name, and SetValue then throws a NullReferenceException.
-            FieldInfo TypeDescriptionProviderAssociationTableValueField = attrib.GetType().GetField("isReadOnly",
+            FieldInfo fieldInfo = attrib.GetType().GetField("isReadOnly",
              BindingFlags.NonPublic | BindingFlags.Instance)
              ?? attrib.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            TypeDescriptionProviderAssociationTableValueField.SetValue(attrib, pBool);
+            fieldInfo.SetValue(attrib, pBool);
         }
     }
 
