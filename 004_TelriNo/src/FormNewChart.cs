@@ -15,8 +15,8 @@ namespace
     public class FormNewChart : System.Windows.Forms.Form
     {        
         /// <summary>
-        /// For pie and doughnut, 1 is default, 2 concave and 3 soft edge. For types 1 and 3, 1
-        /// means bar and any other value means column.
+        /// For pie and doughnut, 1 is default, 2 concave and 3 soft edge. For COLUMN2D and COLUMN,
+        /// 1 means bar and any other value means column.
         /// </summary>
         public int chartStyle;
         /// <summary>
@@ -45,7 +45,7 @@ namespace
         /// With this default and chartStyle at 0, SetChartData gives a column chart if no button
         /// has been pressed.
         /// </summary>
-        public int chartType = 3;
+        public int chartType = (int)JPCChartType.COLUMN;
         public chartData chartDataIn = new chartData();
 
 
@@ -62,7 +62,7 @@ namespace
         {
             switch (chartType)
             {
-                case 1: //bar/column
+                case (int)JPCChartType.COLUMN2D: //bar/column
                     if (chartStyle == 1) // default bar
                     {
                         chartDataIn.SeriesChartType[0] = SeriesChartType.Bar;
@@ -72,7 +72,7 @@ namespace
                         chartDataIn.SeriesChartType[0] = SeriesChartType.Column;
                     }                    
                     break;
-                case 2://pie chart
+                case (int)JPCChartType.PIE://pie chart
                     // Style 1 sets no drawing style, so whatever SeriesPieDrawingStyle[0] already
                     // holds is kept.
                     if (chartStyle == 2)
@@ -85,7 +85,7 @@ namespace
                     }
                     chartDataIn.SeriesChartType[0] = SeriesChartType.Pie;
                     break;
-                case 3: //column chart          
+                case (int)JPCChartType.COLUMN: //column chart          
                     if (chartStyle == 1) // default bar
                     {
                         chartDataIn.SeriesChartType[0] = SeriesChartType.Bar;
@@ -95,7 +95,7 @@ namespace
                         chartDataIn.SeriesChartType[0] = SeriesChartType.Column;
                     }
                     break;
-                case 4: //doughnut chart          
+                case (int)JPCChartType.DOUGHTNUT: //doughnut chart          
                     // As for pie, style 1 leaves the existing drawing style in place.
                     if (chartStyle == 2)
                     {
@@ -107,18 +107,18 @@ namespace
                     }
                     chartDataIn.SeriesChartType[0] = SeriesChartType.Doughnut;
                     break;
-                // Type 5 is what the bar button sets, and chartStyle is not read here.
-                case 5:
+                // BAR is what the bar button sets, and chartStyle is not read here.
+                case (int)JPCChartType.BAR:
                     chartDataIn.SeriesChartType[0] = SeriesChartType.Bar;
 
                     break;
-                case 10:
+                case (int)JPCChartType.LINE:
                     chartDataIn.SeriesChartType[0] = SeriesChartType.Line;
                     break;
                 // Combo: series 0 is drawn as columns and series 1 as a line with as many points
                 // as yIndex. yIndex must be set beforehand, and every array must be sized for it.
                 // With yIndex 0 the loop does nothing and series 1 stays empty.
-                case 50:
+                case (int)JPCChartType.COMBO_COLUMN_LINE:
                     chartDataIn.SeriesChartType[0] = SeriesChartType.Column;
                     chartDataIn.DataSeriesNo = 2;
 
@@ -136,13 +136,13 @@ namespace
                     }
                     chartDataIn.LegendText[1] = "Series2";    
                         break;
-                case 6:
+                case (int)JPCChartType.PIE_100:
                     break;
-                case 7:
+                case (int)JPCChartType.Scatter:
                     break;
-                case 8:
+                case (int)JPCChartType.BUBBLE:
                     break;
-                case 9:
+                case (int)JPCChartType.DOUGHTNUT_100:
                     break;
 
                 default:
@@ -155,7 +155,7 @@ namespace
         }
         private void btn2DBarChart_Click(object sender, EventArgs e)
         {
-            chartType = 5;
+            chartType = (int)JPCChartType.BAR;
             chartStyle = 1;
             // Closing hands the choice back through chartType and chartStyle, and each button sets
             // both before closing.
@@ -165,7 +165,7 @@ namespace
 
         private void btn2DColumnChart_Click(object sender, EventArgs e)
         {
-            chartType = 3;
+            chartType = (int)JPCChartType.COLUMN;
             chartStyle = 2;
             this.Close();
 
@@ -173,35 +173,35 @@ namespace
 
         private void btnPieChart_Click(object sender, EventArgs e)
         {
-            chartType = 2;
+            chartType = (int)JPCChartType.PIE;
             chartStyle = 1;
             this.Close();
         }
 
         private void btnPieChartConcave_Click(object sender, EventArgs e)
         {
-            chartType = 2;
+            chartType = (int)JPCChartType.PIE;
             chartStyle = 2;
             this.Close();
         }
 
         private void btnPieChartSoftEdge_Click(object sender, EventArgs e)
         {
-            chartType = 2;
+            chartType = (int)JPCChartType.PIE;
             chartStyle = 3;
             this.Close();
         }
 
         private void btnDoughnutChart_Click(object sender, EventArgs e)
         {
-            chartType = 4;
+            chartType = (int)JPCChartType.DOUGHTNUT;
             chartStyle = 1;
             this.Close();
         }
 
         private void btnDoughnutChartConcave_Click(object sender, EventArgs e)
         {
-            chartType = 4;
+            chartType = (int)JPCChartType.DOUGHTNUT;
             chartStyle = 2;
             this.Close();
 
@@ -209,7 +209,7 @@ namespace
 
         private void btnDoughtnutChartSoftEdge_Click(object sender, EventArgs e)
         {
-            chartType = 4;
+            chartType = (int)JPCChartType.DOUGHTNUT;
             chartStyle = 3;
             this.Close();
 
@@ -217,7 +217,7 @@ namespace
 
         private void btnLineChart_Click(object sender, EventArgs e)
         {
-            chartType = 10;
+            chartType = (int)JPCChartType.LINE;
             chartStyle= 1;
             this.Close();
 
@@ -227,7 +227,7 @@ namespace
 
         private void btnComboChart_Click(object sender, EventArgs e)
         {
-            chartType = 50;
+            chartType = (int)JPCChartType.COMBO_COLUMN_LINE;
             chartStyle = 1;
             this.Close();
         }

@@ -68,9 +68,9 @@ namespace TelriNo
                 // must be set in every case, or it keeps whatever the last chart type left behind.
                 switch (chartType)
                 {
-                    // Cases 2 and 4 show only the pie settings and hide the legend, bar, border,
+                    // PIE and DOUGHTNUT show only the pie settings and hide the legend, bar, border,
                     // point color and point width settings.
-                    case 2:
+                    case (int)JPCChartType.PIE:
                         {
                             SetBrowseProperty("LegendText", false);
                             SetBrowseProperty("SeriesBarLabelFormat", false);
@@ -88,7 +88,7 @@ namespace TelriNo
                             SetBrowseProperty("SeriesPointWidth", false);
                             break;
                         }
-                    case 4:
+                    case (int)JPCChartType.DOUGHTNUT:
                         {
                             SetBrowseProperty("LegendText", false);
                             SetBrowseProperty("SeriesBarLabelFormat", false);
@@ -106,12 +106,12 @@ namespace TelriNo
                             SetBrowseProperty("SeriesPointWidth", false);
                             break;
                         }
-                    // Cases 1, 3 and 5 show the bar settings and the drawing style but hide the
-                    // border width. For example, ChartType = 3 shows SeriesBarLabelFormat and
-                    // hides SeriesPieLabelFormat.
-                    case 1:
-                    case 3:
-                    case 5:
+                    // COLUMN2D, COLUMN and BAR show the bar settings and the drawing style but hide
+                    // the border width. For example, COLUMN shows SeriesBarLabelFormat and hides
+                    // SeriesPieLabelFormat.
+                    case (int)JPCChartType.COLUMN2D:
+                    case (int)JPCChartType.COLUMN:
+                    case (int)JPCChartType.BAR:
                         {
                             SetBrowseProperty("LegendText", true);
                             SetBrowseProperty("SeriesBarLabelFormat", true);
@@ -129,9 +129,9 @@ namespace TelriNo
                             SetBrowseProperty("SeriesPointWidth", true);
                             break;
                         }
-                    // Case 10 shows the border width but hides the bar label style, the drawing
+                    // LINE shows the border width but hides the bar label style, the drawing
                     // style and the point width.
-                    case 10:
+                    case (int)JPCChartType.LINE:
                         {
                             SetBrowseProperty("LegendText", true);
                             SetBrowseProperty("SeriesBarLabelFormat", true);
@@ -149,9 +149,9 @@ namespace TelriNo
                             SetBrowseProperty("SeriesPointWidth", false);
                             break;
                         }
-                    // Case 50 is the only case that makes SeriesChartTypeStr editable. It is also
-                    // one of only two cases, with 10, that show SeriesBorderWidth.
-                    case 50:
+                    // COMBO_COLUMN_LINE is the only case that makes SeriesChartTypeStr editable. It
+                    // is also one of only two cases, with LINE, that show SeriesBorderWidth.
+                    case (int)JPCChartType.COMBO_COLUMN_LINE:
                         {
                             SetBrowseProperty("LegendText", true);
                             SetBrowseProperty("SeriesBarLabelFormat", true);

@@ -660,43 +660,43 @@ namespace TelriNo
 
                 switch (chartData1.charttype)
                 {
-                    case 1:
+                    case (int)JPCChartType.COLUMN2D:
                         //  1-Column
                         break;
 
-                    case 2:
+                    case (int)JPCChartType.PIE:
                         //  2-Pie
                         break;
 
-                    case 3:
+                    case (int)JPCChartType.COLUMN:
                         //  3-Column
                         break;
 
-                    case 4:
+                    case (int)JPCChartType.DOUGHTNUT:
                         //  4-Doughnut
                         break;
 
-                    case 5:
+                    case (int)JPCChartType.BAR:
                         //  5-Bar
                         break;
 
-                    case 6:
+                    case (int)JPCChartType.PIE_100:
                         //  6-Area (Box Plot)
                         break;
 
-                    case 7:
+                    case (int)JPCChartType.Scatter:
                         //  7-Area (Candlestick)
                         break;
 
-                    case 8:
+                    case (int)JPCChartType.BUBBLE:
                         //  8-Area (Error bar)
                         break;
 
-                    case 9:
+                    case (int)JPCChartType.DOUGHTNUT_100:
                         //  9-Area (Range Column)
                         break;
 
-                    case 10:
+                    case (int)JPCChartType.LINE:
                         //  10-Line
                         break;
                 }
@@ -1013,9 +1013,9 @@ namespace TelriNo
             {
                 if (pProp.DataSeries.Count >= ictr)
                 {
-                    // For the combined type 50, each series type is resolved from its name string.
+                    // For COMBO_COLUMN_LINE, each series type is resolved from its name string.
                     // Otherwise the enum value is taken as given.
-                    if (chartData1.charttype == 50)
+                    if (chartData1.charttype == (int)JPCChartType.COMBO_COLUMN_LINE)
                     {
                         pProp.DataSeries[ictr - 1].SeriesChartType = LORVOFENChart.GetChartType(pProp.DataSeries[ictr - 1].SeriesChartTypeStr);
                         chartData1.SeriesChartType[ictr - 1] = pProp.DataSeries[ictr - 1].SeriesChartType;
@@ -1262,7 +1262,8 @@ namespace TelriNo
 
         /// <summary>
         /// Builds the Data grid for the current charttype. Column, bar, line and combined charts
-        /// (50) share the bar layout. Pie and doughnut use the pie layout. Codes 6 to 9 and any
+        /// (COMBO_COLUMN_LINE) share the bar layout. Pie and doughnut use the pie layout. PIE_100,
+        /// Scatter, BUBBLE, DOUGHTNUT_100 and any
         /// unknown code build no grid at all. pType 1 clears existing rows first; pType 0 expects
         /// an empty grid.
         /// </summary>
@@ -1275,45 +1276,45 @@ namespace TelriNo
             switch (chartData1.charttype)
             {
                 //  Bar
-                case 1:
+                case (int)JPCChartType.COLUMN2D:
                     InitGridBar(pType);
                     break;
 
                 //  Pie
-                case 2:
+                case (int)JPCChartType.PIE:
                     InitGridPie(pType);
                     break;
 
                 //  Bar
-                case 3:
+                case (int)JPCChartType.COLUMN:
                     InitGridBar(pType);
                     break;
 
                 //  Pie
-                case 4:
+                case (int)JPCChartType.DOUGHTNUT:
                     InitGridPie(pType);
                     break;
 
                 //  Bar
-                case 5:
+                case (int)JPCChartType.BAR:
                     InitGridBar(pType);
                     break;
 
                 //  Line
-                case 10:
+                case (int)JPCChartType.LINE:
                     InitGridBar(pType);
                     break;
 
                 //  Area-Line
-                case 50:
+                case (int)JPCChartType.COMBO_COLUMN_LINE:
                     InitGridBar(pType);
                     break;
 
                 //  Back compatible
-                case 6:
-                case 7:
-                case 8:
-                case 9:
+                case (int)JPCChartType.PIE_100:
+                case (int)JPCChartType.Scatter:
+                case (int)JPCChartType.BUBBLE:
+                case (int)JPCChartType.DOUGHTNUT_100:
                     break;
             }
 
@@ -1881,7 +1882,8 @@ namespace TelriNo
         }
 
         /// <summary>
-        /// Codes 1 and 3 both give "Column". Codes 6 to 9 and unknown codes give "".
+        /// COLUMN2D and COLUMN both give "Column". PIE_100, Scatter, BUBBLE, DOUGHTNUT_100 and
+        /// unknown codes give "".
         /// </summary>
         public string GetChartTypeStr(int pChartType)
         {
@@ -2150,7 +2152,7 @@ namespace TelriNo
         /// <summary>
         /// Allocates every chartData1 array at full capacity and fills the defaults. It must run
         /// before anything indexes those arrays. pType 0 is the baseline used before loading a
-        /// file. pType 1 sets up a new chart: type 3 with 12 zero-valued points, X values 1 to 12,
+        /// file. pType 1 sets up a new chart: COLUMN with 12 zero-valued points, X values 1 to 12,
         /// and legend "Series1".
         /// </summary>
         public void LoadChartDefaultValue(int pType)
@@ -2159,7 +2161,7 @@ namespace TelriNo
             try
             {
                 //  Charts
-                chartData1.charttype = 1;
+                chartData1.charttype = (int)JPCChartType.COLUMN2D;
                 chartData1.ChartTypeStr = GetChartTypeStr(chartData1.charttype);
                 chartData1.DataSeriesNo = 1;
                 chartData1.AntiAliasing = System.Windows.Forms.DataVisualization.Charting.AntiAliasingStyles.All;
@@ -2332,7 +2334,7 @@ namespace TelriNo
 
                 if (pType == 1)
                 {
-                    chartData1.charttype = 3;
+                    chartData1.charttype = (int)JPCChartType.COLUMN;
                     chartData1.ChartTypeStr = GetChartTypeStr(chartData1.charttype);
                     chartData1.title = "Chart Title";
                     //  AxisX
@@ -2440,7 +2442,7 @@ namespace TelriNo
             }
 
             //  Check legend text is set
-            if (chartData1.charttype == 1)
+            if (chartData1.charttype == (int)JPCChartType.COLUMN2D)
             {
                 if (chartData1.LegendText[0] == null || chartData1.LegendText[0] == "")
                 {
@@ -2876,7 +2878,7 @@ namespace TelriNo
                             chartData1.charttype = GalteVexity.ConvertToInt(node.InnerText);
                             if (chartData1.charttype <= 0)
                             {
-                                chartData1.charttype = 1;
+                                chartData1.charttype = (int)JPCChartType.COLUMN2D;
                             }
                             chartData1.ChartTypeStr = GetChartTypeStr(chartData1.charttype);
                             break;
@@ -3215,7 +3217,7 @@ namespace TelriNo
                         }
 
                         //  For 3D Bar Charts, if Points Color is missing. Set points Color to series first point color.
-                        if (chartData1.charttype == 3 && pSeq == 0)
+                        if (chartData1.charttype == (int)JPCChartType.COLUMN && pSeq == 0)
                         {
                             chartData1.SeriesPointsColor = chartData1.SeriesBarColor[pSeq, ctr];
                         }
@@ -3235,9 +3237,9 @@ namespace TelriNo
         }
 
         /// <summary>
-        /// Converts files of version 1.53 or older to per-series chart types. Chart type 1 or 3
-        /// becomes Bar when the orientation is Horizontal, and Column otherwise. Type 3 with
-        /// Horizontal also switches charttype to 5. Pie and doughnut set only series 1. Line sets
+        /// Converts files of version 1.53 or older to per-series chart types. COLUMN2D or COLUMN
+        /// becomes Bar when the orientation is Horizontal, and Column otherwise. COLUMN with
+        /// Horizontal also switches charttype to BAR. Pie and doughnut set only series 1. Line sets
         /// every series.
         /// </summary>
         public void ReadChartSeriesSection153()
@@ -3245,7 +3247,7 @@ namespace TelriNo
             switch (chartData1.charttype)
             {
                 //  1-Column
-                case 1:
+                case (int)JPCChartType.COLUMN2D:
                     for (int i_pos = 0; i_pos < chartData1.DataSeriesNo; i_pos++)
                     {
                         if (chartData1.BarChartOrientation == GalteVex.BarChartOrientation.Horizontal.ToString())
@@ -3265,18 +3267,18 @@ namespace TelriNo
                     break;
 
                 //  2-Pie
-                case 2:
+                case (int)JPCChartType.PIE:
                     chartData1.SeriesChartType[0] = SeriesChartType.Pie;
                     break;
 
                 //  3-Column
-                case 3:
+                case (int)JPCChartType.COLUMN:
                     for (int i_pos = 0; i_pos < chartData1.DataSeriesNo; i_pos++)
                     {
                         if (chartData1.BarChartOrientation == GalteVex.BarChartOrientation.Horizontal.ToString())
                         {
                             chartData1.SeriesChartType[i_pos] = SeriesChartType.Bar;
-                            chartData1.charttype = 5;
+                            chartData1.charttype = (int)JPCChartType.BAR;
                         }
                         else if (chartData1.BarChartOrientation == GalteVex.BarChartOrientation.Vertical.ToString())
                         {
@@ -3291,12 +3293,12 @@ namespace TelriNo
                     break;
 
                 //  4-Doughnut
-                case 4:
+                case (int)JPCChartType.DOUGHTNUT:
                     chartData1.SeriesChartType[0] = SeriesChartType.Doughnut;
                     break;
 
                 //  Line
-                case 10:
+                case (int)JPCChartType.LINE:
                     for (int i_pos = 0; i_pos < chartData1.DataSeriesNo; i_pos++)
                     {
                         chartData1.SeriesChartType[i_pos] = SeriesChartType.Line;

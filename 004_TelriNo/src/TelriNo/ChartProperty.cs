@@ -244,9 +244,9 @@ namespace TelriNo
                         int nVal = GalteVexity.ConvertToInt(e.ChangedItem.Value.ToString());
                         // The point count is capped at 1000. The capped value is written back into
                         // the selected object so the grid shows it.
-                        if (nVal > 1000)
+                        if (nVal > GlobalVar.MaxDataSeriesElement)
                         {
-                            nVal = 1000;
+                            nVal = GlobalVar.MaxDataSeriesElement;
                             // This writes the capped count into the selected object, replacing the
                             // number the user typed.
                             e.ChangedItem.PropertyDescriptor.SetValue(chartPropertyGrid.SelectedObject, nVal);
@@ -290,9 +290,9 @@ namespace TelriNo
                         valuechanged = true;
                         // The series count is capped at 10. The capped value is written back into
                         // the selected object so the grid shows it.
-                        if (nVal > 10)
+                        if (nVal > GlobalVar.MaxDataSeries)
                         {
-                            nVal = 10;
+                            nVal = GlobalVar.MaxDataSeries;
                             e.ChangedItem.PropertyDescriptor.SetValue(chartPropertyGrid.SelectedObject, nVal);
                         }
                         // A single-series COLUMN2D chart switches to COLUMN once it gets more than

@@ -121,29 +121,30 @@ namespace TelriNo
             set
             {
                 chartType = value;
-                // Codes 2 and 4 make the series count read-only. Every other value, including ones
-                // not listed and negative numbers, leaves it editable. For example, ChartType = 4
-                // locks "Number of data series", and a later ChartType = 7 unlocks it again
-                // through the default branch.
+                // PIE and DOUGHTNUT make the series count read-only. Every other value, including
+                // ones not listed and negative numbers, leaves it editable. For example, DOUGHTNUT
+                // locks "Number of data series", and a later Scatter unlocks it again through the
+                // default branch.
                 switch (chartType)
                 {
-                    // These cases, 10, 50 and the default branch all produce the same result. They
-                    // are listed separately only as named entry points for those codes.
-                    case 1:
-                    case 3:
-                    case 5:
+                    // These cases, LINE, COMBO_COLUMN_LINE and the default branch all produce the
+                    // same result. They are listed separately only as named entry points for those
+                    // codes.
+                    case (int)JPCChartType.COLUMN2D:
+                    case (int)JPCChartType.COLUMN:
+                    case (int)JPCChartType.BAR:
                      SetReadOnlyProperty("DataSeriesNo", false);
                         break;
 
-                    case 2:
-                    case 4:
+                    case (int)JPCChartType.PIE:
+                    case (int)JPCChartType.DOUGHTNUT:
                      SetReadOnlyProperty("DataSeriesNo", true); 
                         break;
 
-                    case 10:
+                    case (int)JPCChartType.LINE:
                         SetReadOnlyProperty("DataSeriesNo", false);
                         break;
-                    case 50:
+                    case (int)JPCChartType.COMBO_COLUMN_LINE:
                         SetReadOnlyProperty("DataSeriesNo", false);
                         break;
                     default:
