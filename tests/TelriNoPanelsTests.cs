@@ -24,7 +24,7 @@ namespace Tests
         public TelriNoPanelsTests()
         {
             main.Show();
-            chart = main.NewChart(new FormNewChart { chartType = 3, chartStyle = 2 });
+            chart = main.NewChart(new FormNewChart { chartType = (int)JPCChartType.COLUMN, chartStyle = 2 });
             main.ShowChart(chart);
             TelriNoTests.Pump();
         }
@@ -153,7 +153,7 @@ namespace Tests
             Edited(main.chartProperty.chartPropertyGrid, "Data points", 1, 3);
             Assert.Equal(3, TelriNoTests.ChartOf(chart).Series[0].Points.Count);
 
-            ChartMDI bars = main.NewChart(new FormNewChart { chartType = 5, chartStyle = 1 });
+            ChartMDI bars = main.NewChart(new FormNewChart { chartType = (int)JPCChartType.BAR, chartStyle = 1 });
             main.ShowChart(bars);
             TelriNoTests.Pump();
             properties = main.chartProperty.barChartProp;

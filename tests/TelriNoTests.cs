@@ -44,9 +44,9 @@ namespace Tests
 
         internal static Chart ChartOf(ChartMDI chart) => DialogWatcher.Find<Chart>(chart, c => true);
 
-        private ChartMDI NewChart(int chartType, int chartStyle)
+        private ChartMDI NewChart(JPCChartType chartType, int chartStyle)
         {
-            ChartMDI chart = main.NewChart(new FormNewChart { chartType = chartType, chartStyle = chartStyle });
+            ChartMDI chart = main.NewChart(new FormNewChart { chartType = (int)chartType, chartStyle = chartStyle });
             main.ShowChart(chart);
             Pump();
             return chart;
@@ -71,27 +71,27 @@ namespace Tests
         private void Click(string menuItem) => MenuItems(menuItem).Single().PerformClick();
 
         [Theory]
-        [InlineData(5, 1, SeriesChartType.Bar, null)]
-        [InlineData(3, 2, SeriesChartType.Column, null)]
-        [InlineData(2, 1, SeriesChartType.Pie, "Default")]
-        [InlineData(2, 2, SeriesChartType.Pie, "Concave")]
-        [InlineData(2, 3, SeriesChartType.Pie, "SoftEdge")]
-        [InlineData(4, 1, SeriesChartType.Doughnut, "Default")]
-        [InlineData(4, 2, SeriesChartType.Doughnut, "Concave")]
-        [InlineData(4, 3, SeriesChartType.Doughnut, "SoftEdge")]
-        [InlineData(10, 1, SeriesChartType.Line, null)]
-        [InlineData(50, 1, SeriesChartType.Column, null)]
-        public void NewChartOfEachKindDrawsItsDefaultDataAndGrid(int chartType, int chartStyle, SeriesChartType seriesType, string pieStyle)
+        [InlineData(JPCChartType.BAR, 1, SeriesChartType.Bar, null)]
+        [InlineData(JPCChartType.COLUMN, 2, SeriesChartType.Column, null)]
+        [InlineData(JPCChartType.PIE, 1, SeriesChartType.Pie, "Default")]
+        [InlineData(JPCChartType.PIE, 2, SeriesChartType.Pie, "Concave")]
+        [InlineData(JPCChartType.PIE, 3, SeriesChartType.Pie, "SoftEdge")]
+        [InlineData(JPCChartType.DOUGHTNUT, 1, SeriesChartType.Doughnut, "Default")]
+        [InlineData(JPCChartType.DOUGHTNUT, 2, SeriesChartType.Doughnut, "Concave")]
+        [InlineData(JPCChartType.DOUGHTNUT, 3, SeriesChartType.Doughnut, "SoftEdge")]
+        [InlineData(JPCChartType.LINE, 1, SeriesChartType.Line, null)]
+        [InlineData(JPCChartType.COMBO_COLUMN_LINE, 1, SeriesChartType.Column, null)]
+        public void NewChartOfEachKindDrawsItsDefaultDataAndGrid(JPCChartType chartType, int chartStyle, SeriesChartType seriesType, string pieStyle)
         {
             ChartMDI chart = NewChart(chartType, chartStyle);
             Chart control = ChartOf(chart);
-            Assert.Equal(chartType, chart.chartData1.charttype);
+            Assert.Equal((int)chartType, chart.chartData1.charttype);
             Assert.Equal(seriesType, control.Series[0].ChartType);
             Assert.Equal(12, control.Series[0].Points.Count);
             Assert.Equal("Chart Title", control.Titles[0].Text);
             if (pieStyle != null)
                 Assert.Equal(pieStyle, control.Series[0]["PieDrawingStyle"]);
-            if (chartType == 50)
+            if (chartType == JPCChartType.COMBO_COLUMN_LINE)
                 Assert.Equal(SeriesChartType.Line, control.Series[1].ChartType);
             Assert.Equal(13, chart.gridData.RowsCount);
             Assert.Equal("X Label", chart.gridData[0, 1].Value);
@@ -101,8 +101,8 @@ namespace Tests
         [Fact]
         public void TheActiveChartsMenusAndButtonsJoinTheMainWindow()
         {
-            ChartMDI first = NewChart(3, 2);
-            ChartMDI second = NewChart(10, 1);
+            ChartMDI first = NewChart(JPCChartType.COLUMN, 2);
+            ChartMDI second = NewChart(JPCChartType.LINE, 1);
             Assert.Same(second.menuItemFileSave, Assert.Single(MenuItems("menuItemFileSave")));
             Assert.Contains(second.toolBarBtnPrint, main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()));
             first.Activate();
@@ -119,7 +119,7 @@ namespace Tests
         [Fact]
         public void GridEditsRedrawTheChart()
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             Type(chart, 1, 2, "7.5");
             Type(chart, 2, 1, "Feb");
             Assert.Equal(7.5, chart.chartData1.ym[0, 0]);
@@ -134,7 +134,7 @@ namespace Tests
         [InlineData(1, "\"Jan\",4\n\"Feb\",5\n\"Mar\",6", "\"Jan\",4", "\"Feb\",5")]
         public void QuickEditConvertsTheGridToCsvAndBack(int format, string csv, string line1, string line2)
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             chart.chartSetting.CSVDataFormat = format;
             TextBox quickEdit = DialogWatcher.Find<TextBox>(chart, t => t.Multiline);
             quickEdit.Text = csv;
@@ -153,7 +153,7 @@ namespace Tests
         [Fact]
         public void PasteFromExcelConvertsTheClipboardCells()
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             Clipboard.SetText("Jan\tFeb\r\n10\t20\r\n");
             watcher.Answer = form =>
             {
@@ -178,7 +178,7 @@ namespace Tests
         [Fact]
         public void ChartSavedAsChtOpensAgainAndSaveOverwritesIt()
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             Type(chart, 1, 2, "42");
             chart.chartData1.title = "Sales";
             string file = SaveAs(chart, "sales.cht");
@@ -206,7 +206,7 @@ namespace Tests
         [InlineData("chart.tif", "Tiff")]
         public void SaveAsImageWritesTheChart(string name, string format)
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             string file = SaveAs(chart, name);
             using (Image image = Image.FromFile(file))
             {
@@ -218,7 +218,7 @@ namespace Tests
         [Fact]
         public void OldChartFilesHaveTheirSeriesTypesConverted()
         {
-            ChartMDI chart = NewChart(3, 2);
+            ChartMDI chart = NewChart(JPCChartType.COLUMN, 2);
             string file = SaveAs(chart, "old.cht");
             string xml = File.ReadAllText(file).Replace("<Version>1.54</Version>", "<Version>1.53</Version>")
                                                .Replace("<ChartType>3</ChartType>", "<ChartType>10</ChartType>");
@@ -231,7 +231,7 @@ namespace Tests
         [Fact]
         public void PieChartFilesWithTwoSeriesDrawBoth()
         {
-            ChartMDI chart = NewChart(2, 1);
+            ChartMDI chart = NewChart(JPCChartType.PIE, 1);
             string file = SaveAs(chart, "pies.cht");
             string xml = File.ReadAllText(file);
             int start = xml.IndexOf("<Series>", xml.IndexOf("<Series>") + 1), end = xml.IndexOf("</Series>") + "</Series>".Length;
@@ -258,7 +258,7 @@ namespace Tests
         [Fact]
         public void ChartOnTheCommandLineOpensAndDelRemovesItsFile()
         {
-            ChartMDI chart = NewChart(10, 1);
+            ChartMDI chart = NewChart(JPCChartType.LINE, 1);
             chart.chartData1.title = "From the command line";
             string file = SaveAs(chart, "cmd.cht");
             RunResult run = Programs.Run("TelriNo.exe", folder, new System.Collections.Generic.Dictionary<string, string> { { "RUNNER_CLOSE", "2000" } },

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using GalteVex;
 
-namespace 
-    TelriNo
+namespace TelriNo
 {
     /// <summary>
     /// Summary description for FormNewChart.
