@@ -62,10 +62,6 @@ namespace PrtBarCode
             string[] args = System.Environment.GetCommandLineArgs();
             CommandLine.Utility.Arguments cmdArgs = new CommandLine.Utility.Arguments(args);
 
-            if (args.Length > 1)
-            {
-                string appFilename = cmdArgs["file"];
-            }
             // Without a file switch the reader gets no path and throws.
             System.IO.StreamReader file = new System.IO.StreamReader(cmdArgs["file"]);
             string strLine;
@@ -75,7 +71,7 @@ namespace PrtBarCode
             using (file)
             while ((strLine = file.ReadLine()) != null)
             {
-                string[] strLinePairs = new string[2];
+                string[] strLinePairs;
                 char[] charDelim = new char[] { '=' };
 
                 // Splitting on every '=' keeps only the text between the first and second '=' as
@@ -86,7 +82,7 @@ namespace PrtBarCode
 
                 // Keys match case-insensitively with surrounding spaces trimmed. Values are kept
                 // as written and trimmed only when sent to the printer.
-                tmpValue = tmpValue.ToString().ToUpper();
+                tmpValue = tmpValue.ToUpper();
 
                 // Unknown keys are ignored, and a key given twice keeps its last value.
                 if (tmpValue.Trim() == "LABELWIDTH")

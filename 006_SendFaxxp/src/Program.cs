@@ -138,7 +138,7 @@ namespace SendFaxxp
             else
             {
                 IO.StreamReader objStream = new IO.StreamReader(CommandLine["file"]);
-                string[] txt = new string[3];
+                string[] txt;
                 char[] splitter = { '=' };
                 string strLine;
                 ix = 0;
@@ -151,79 +151,79 @@ namespace SendFaxxp
 
                     if (txt != null && !(strLine == ""))
                     {
-                        string xx = txt[0];
+                        string tokName = txt[0];
                         // Keys are matched upper-cased and trimmed; values are used exactly as
                         // written, spaces included.
-                        xx = xx.ToString().ToUpper();
+                        tokName = tokName.ToUpper();
 
                         // Lines with an empty value are skipped, so the field keeps its default
                         // ("generic.cov", "0" or the c:\tmp paths).
                         if (txt.Length > 1 && txt[1] != null && !(txt[1]=="")) 
                         {
-                            if (xx.Trim() == "COVERPAGEFILE")
+                            if (tokName.Trim() == "COVERPAGEFILE")
                             {
                                 coverpageFile = txt[1];
                             } 
-                            else if (xx.Trim() == "COVERPAGENOTE1")
+                            else if (tokName.Trim() == "COVERPAGENOTE1")
                             {
                                 coverpageNote1 = txt[1];
                             } 
-                            else if (xx.Trim() == "COVERPAGENOTE2")
+                            else if (tokName.Trim() == "COVERPAGENOTE2")
                             {
                                 coverpageNote2 = txt[1];
                             }
-                            else if (xx.Trim() == "COVERPAGENOTE3")
+                            else if (tokName.Trim() == "COVERPAGENOTE3")
                             {
                                 coverpageNote3 = txt[1];
                             }
-                            else if (xx.Trim() == "COVERPAGENOTE4")
+                            else if (tokName.Trim() == "COVERPAGENOTE4")
                             {
                                 coverpageNote4 = txt[1];
                             }
-                            else if (xx.Trim() == "COVERPAGENOTE5")
+                            else if (tokName.Trim() == "COVERPAGENOTE5")
                             {
                                 coverpageNote5 = txt[1];
                             }
-                            else if (xx.Trim() == "COVERPAGESUBJECT")
+                            else if (tokName.Trim() == "COVERPAGESUBJECT")
                             {
                                 coverpageSubject = txt[1];
                             }
-                            else if (xx.Trim() == "USECOVERPAGE")
+                            else if (tokName.Trim() == "USECOVERPAGE")
                             {
                                 useCoverpage = txt[1];
                             }
 
-                            if (xx.Trim() == "PDFFILE")
+                            if (tokName.Trim() == "PDFFILE")
                             {
                                 pdfFile = txt[1];
                                 fileType = 1;                               //File type = pdf
                             }
 
-                            if (xx.Trim() == "TIFFILE")
+                            if (tokName.Trim() == "TIFFILE")
                             {
                                 tifFile = txt[1];
                             }
-                            else if (xx.Trim() == "FAXNO")
+                            else if (tokName.Trim() == "FAXNO")
                             {
                                 recipientFax = txt[1];
                             }
-                            else if (xx.Trim() == "FAXSERVER")
+                            else if (tokName.Trim() == "FAXSERVER")
                             {
                                 faxServer = txt[1];
                             }
-                            else if (xx.Trim() == "RECIPIENT")
+                            else if (tokName.Trim() == "RECIPIENT")
                             {
                                 recipientName = txt[1];
                             }
-                            else if (xx.Trim() == "SENDERCOMPANY")
+                            else if (tokName.Trim() == "SENDERCOMPANY")
                             {
                                 senderCompany = txt[1];
                             }
-                            else if (xx.Trim() == "SENDERNAME")
+                            else if (tokName.Trim() == "SENDERNAME")
                             {
                                 senderName = txt[1];
                             }
-                            else if (xx.Trim() == "SENDERTEL")
+                            else if (tokName.Trim() == "SENDERTEL")
                             {
                                 senderTel = txt[1];
                             }
@@ -231,7 +231,7 @@ namespace SendFaxxp
                             for (int j = 0; j < bmpFile.Length; j++)
                             {
                                 strTemp = "BMPFILE" + j.ToString();
-                                if (strTemp == xx.Trim())
+                                if (strTemp == tokName.Trim())
                                 {
                                     // The slot is the count of BMPFILE lines read so far, not the
                                     // number in the key, so BMPFILE7 as the first such line lands

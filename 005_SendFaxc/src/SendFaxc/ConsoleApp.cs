@@ -72,7 +72,7 @@ namespace SendFaxc
             }
             StreamReader objReader = new StreamReader(CommandLine["file"]);
             string s;
-            string[] sSplit = new string[3];
+            string[] sSplit;
             char[] charSeparator = new char[] { '=' };
             ix = 0;
             while ((s = objReader.ReadLine()) != null)
@@ -83,10 +83,10 @@ namespace SendFaxc
                 if (sSplit != null)
                 {
                     if (s == "") continue;  // skip blank input lines from while loop
-                    string var1 = sSplit[0];
+                    string tokName = sSplit[0];
                     // Keys match case-insensitively and ignoring surrounding spaces, but values
                     // are used untrimmed.
-                    var1 = var1.ToString().ToUpper();
+                    tokName = tokName.ToUpper();
                     if (sSplit.Length > 1 && sSplit[1] != null)
                     {
                         // An empty value leaves the default or an earlier value in place. A
@@ -94,26 +94,26 @@ namespace SendFaxc
                         if (sSplit[1] == "") continue; // skip blank input lines from while loop
                         // Kept apart from the else-if chain below, so PDFFILE is checked on its
                         // own.
-                        if (var1.Trim() == "PDFFILE")
+                        if (tokName.Trim() == "PDFFILE")
                         {
                             pdfFile = sSplit[1];
                             fileType = 1;
                         };
-                        if (var1.Trim() == "TIFFILE")
+                        if (tokName.Trim() == "TIFFILE")
                         {
                             tifFile = sSplit[1];
                         }
-                        else if (var1.Trim() == "FAXNO") recipientFax = sSplit[1];
-                        else if (var1.Trim() == "FAXSERVER") faxServer = sSplit[1];
-                        else if (var1.Trim() == "RECIPIENT") recipientName = sSplit[1];
-                        else if (var1.Trim() == "SENDERCOMPANY") senderCompany = sSplit[1];
+                        else if (tokName.Trim() == "FAXNO") recipientFax = sSplit[1];
+                        else if (tokName.Trim() == "FAXSERVER") faxServer = sSplit[1];
+                        else if (tokName.Trim() == "RECIPIENT") recipientName = sSplit[1];
+                        else if (tokName.Trim() == "SENDERCOMPANY") senderCompany = sSplit[1];
 
                         // Accepts BMPFILE0 to BMPFILE99. Entries go into slots in reading order,
                         // not by their number: BMPFILE7 then BMPFILE2 fill slots 0 and 1.
                         for (int i = 0; i < bmpFile.Length; i++)
                         {
                             bmpName = "BMPFILE" + i;
-                            if (bmpName == var1.Trim())
+                            if (bmpName == tokName.Trim())
                             {
                                 bmpFile[ix] = sSplit[1];
                                 if (!System.IO.File.Exists(bmpFile[ix]))
@@ -155,10 +155,10 @@ namespace SendFaxc
             }
             // "(local)" in the job file means this machine.
             if (pstrFaxServerName == "(local)") pstrFaxServerName = Environment.MachineName;
-            FaxServer lobjKernel = new FaxServerClass();
+            FaxServer lobjServer = new FaxServerClass();
             try
             {
-                lobjKernel.Connect(pstrFaxServerName);
+                lobjServer.Connect(pstrFaxServerName);
             }
             catch
             {
@@ -169,13 +169,13 @@ namespace SendFaxc
             // for every job.
             try
             {
-                FaxDoc lobjCover = (FAXCOMLib.FaxDoc)lobjKernel.CreateDocument(pFileName);
-                lobjCover.RecipientName = pRecipientName;
-                lobjCover.FaxNumber = pstrFaxNumber;
-                lobjCover.DisplayName = "Messaging System";
-                lobjCover.SenderCompany = pSenderCompany;
+                FaxDoc lobjDoc = (FAXCOMLib.FaxDoc)lobjServer.CreateDocument(pFileName);
+                lobjDoc.RecipientName = pRecipientName;
+                lobjDoc.FaxNumber = pstrFaxNumber;
+                lobjDoc.DisplayName = "Messaging System";
+                lobjDoc.SenderCompany = pSenderCompany;
 
-                lobjCover.Send();
+                lobjDoc.Send();
             }
             catch (Exception e)
             {
@@ -184,7 +184,7 @@ namespace SendFaxc
             }
             finally
             {
-                lobjKernel.Disconnect();
+                lobjServer.Disconnect();
             }
             return 0;
         }

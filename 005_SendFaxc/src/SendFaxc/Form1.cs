@@ -213,17 +213,17 @@ namespace SendFaxc
 			/****************************************/
 			System.IO.StreamReader stream = new System.IO.StreamReader(CommandLine["file"]);
 			string line;
-			string[] parts = new string[3];
+			string[] parts;
             string tokName;
             bool BreakFor = false;
             int ij;
-			char[] x = {'='};
+			char[] splitter = {'='};
 			ix=0;
 			while ((line = stream.ReadLine()) != null)
 			{
 				// Only the text between the first and second '=' is used as the value, so a value
 				// that itself contains '=' is cut short.
-				parts = line.Split(x);
+				parts = line.Split(splitter);
 				if (parts != null)
 				{
                     if (line != "")
@@ -231,7 +231,7 @@ namespace SendFaxc
                         tokName = parts[0];
                         // Keys are matched case-insensitively and with surrounding spaces trimmed;
                         // values are used exactly as written, spaces included.
-                        tokName = tokName.ToString().ToUpper();
+                        tokName = tokName.ToUpper();
                         // Lines without '=' or with an empty value are skipped, so the defaults
                         // from Form1_Load stay in place.
                         if (parts.Length > 1 && parts[1] != null && parts[1] != "")

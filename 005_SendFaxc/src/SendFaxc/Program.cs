@@ -16,18 +16,17 @@ namespace SendFaxc
             string[] args = Environment.GetCommandLineArgs();
             // args[0] is the program path, so Length > 1 means at least one switch was given.
             CommandLine.Utility.Arguments CommandLine = new CommandLine.Utility.Arguments(args);
-            int guiMode = 0;
+            int consoleMode = 0;
             if (args.Length > 1)
             {
                 // Check if console mode noted. Other console inputs will be processed later.
                 if (CommandLine["con"] != null)
                 {
-                    // Here guiMode 1 means console mode.
-                    guiMode = 1;
+                    consoleMode = 1;
                 }
             }
 
-            if (guiMode==0)
+            if (consoleMode==0)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
