@@ -353,7 +353,7 @@ namespace TelriNo
             CollectionForm mycollectionform;
 
             mycollectionform = base.CreateCollectionForm();
-            myform = (Form)mycollectionform;
+            myform = mycollectionform;
             // Centres the dialog over the window that opens it.
             myform.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 
