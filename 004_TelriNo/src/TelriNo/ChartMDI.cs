@@ -1263,9 +1263,8 @@ namespace TelriNo
         /// <summary>
         /// Builds the Data grid for the current charttype. Column, bar, line and combined charts
         /// (COMBO_COLUMN_LINE) share the bar layout. Pie and doughnut use the pie layout. PIE_100,
-        /// Scatter, BUBBLE, DOUGHTNUT_100 and any
-        /// unknown code build no grid at all. pType 1 clears existing rows first; pType 0 expects
-        /// an empty grid.
+        /// Scatter, BUBBLE, DOUGHTNUT_100 and any unknown code build no grid at all. pType 1 clears
+        /// existing rows first; pType 0 expects an empty grid.
         /// </summary>
         public void InitDataGrid(int pType)
         {
